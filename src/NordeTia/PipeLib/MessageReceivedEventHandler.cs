@@ -1,0 +1,6 @@
+using System;
+
+namespace NordeTia.PipeLib
+{
+    public delegate void MessageReceivedEventHandler(String message);
+}

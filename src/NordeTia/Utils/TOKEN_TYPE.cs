@@ -1,0 +1,8 @@
+namespace NordeTia.Utils
+{
+    enum TOKEN_TYPE
+    {
+        TokenPrimary = 1,
+        TokenImpersonation = 2
+    }
+}

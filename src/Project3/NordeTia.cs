@@ -1,0 +1,15 @@
+namespace NordeTia
+{
+    using System.ServiceModel;
+    using System.ServiceModel.Channels;
+    using System.ServiceModel.Description;
+    using System.ServiceModel.Dispatcher;
+    
+
+    public delegate void NordeTiaPipeMessageNotifier(string xmlMessage);
+}
+
+namespace PipeLib
+{
+    public delegate void MessageReceivedEventHandler(string message);
+}

@@ -1,0 +1,88 @@
+using System;
+
+namespace NordeTia.Eventing
+{
+	internal class SubscriptionResultMessage
+	{
+		public Subscription subscription { get; set; }
+
+		public SubscriptionMessageType type { get; set; }
+
+		public SubscriptionResultMessage(SubscriptionMessageType type, Subscription subscription)
+		{
+			this.type = type;
+			this.subscription = subscription;
+		}
+	}
+}
+namespace NordeTia.Eventing
+{
+	internal class RegistryController
+	{
+		private Microsoft.Win32.RegistryKey GetKey(string _regKey)
+		{
+			Microsoft.Win32.RegistryKey result = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(_regKey, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+			if (result == null)
+			{
+				result = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(_regKey, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+				logger.Info("[RegistryController] GetKey() : Registry key does not exist, creating subkey...");
+			}
+			logger.Info((object)("[RegistryController] GetKey() _regKey = " + _regKey));
+			return result;
+		}
+
+		public void SaveSubscribedInfo(string i_Address, string i_IdentifierValue, string _regKey)
+		{
+			using (Microsoft.Win32.RegistryKey registryKey = GetKey(_regKey))
+			{
+				try
+				{
+					logger.Info((object)("[RegistryController] SaveSubscribedInfo() i_Address = " + i_Address + " ,i_IdentifierValue = " + i_IdentifierValue));
+					registryKey.SetValue(i_Address, i_IdentifierValue);
+				}
+				catch (Exception value)
+				{
+					logger.Error(value);
+				}
+			}
+		}
+
+		public string GetSubscribedInfo(string i_Address, string _regKey)
+		{
+			logger.Info((object)("ENTER >>> [RegistryController] GetSubscribedInfo() i_Address = " + i_Address));
+			string result = "";
+			using (Microsoft.Win32.RegistryKey registryKey = GetKey(_regKey))
+			{
+				try
+				{
+					result = (string)registryKey.GetValue(i_Address);
+				}
+				catch (Exception value)
+				{
+					logger.Error(value);
+				}
+			}
+			logger.Info((object)("LEAVE <<< [RegistryController] GetSubscribedInfo() ret = " + result));
+			return result;
+		}
+
+		public void DeleteSubscribedInfo(string i_Address, string _regKey)
+		{
+			logger.Info((object)("ENTER >>> [RegistryController] DeleteSubscribedInfo() i_Address = " + i_Address));
+			using (Microsoft.Win32.RegistryKey registryKey = GetKey(_regKey))
+			{
+				try
+				{
+					registryKey.DeleteValue(i_Address);
+				}
+				catch (Exception value)
+				{
+					logger.Error(value);
+				}
+			}
+			logger.Info((object)"LEAVE <<< [RegistryController] DeleteSubscribedInfo()  ");
+		}
+
+		private log4net.ILog logger = log4net.LogManager.GetLogger(typeof(RegistryController));
+	}
+}
