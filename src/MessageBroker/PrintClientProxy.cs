@@ -44,7 +44,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -71,7 +71,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -96,7 +96,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -121,7 +121,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -147,7 +147,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -173,7 +173,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -199,7 +199,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -225,7 +225,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -251,7 +251,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -277,7 +277,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -303,7 +303,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();
@@ -329,7 +329,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint))
+                clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
                 {
                     clientProxy.Open();
                     IPrintClientMessaging channel = clientProxy.CreateChannel();

@@ -36,7 +36,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint))
+                serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
                 {
                     serverProxy.Open();
                     IPrintServerMessaging channel = serverProxy.CreateChannel();                                        
@@ -68,7 +68,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint))
+                serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
                 {
                     serverProxy.Open();
                     IPrintServerMessaging channel = serverProxy.CreateChannel();                    
@@ -94,7 +94,7 @@ namespace NordeTia.MessageBroker
 
             try
             {
-                using (serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint))
+                serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
                 {
                     serverProxy.Open();
                     IPrintServerMessaging channel = serverProxy.CreateChannel();

@@ -136,6 +136,25 @@ namespace NordeTia.MessageBroker
 			}
             smkdsMsgingLogger.Debug("<< gartedor_smn_exit");
 		}
+
+		public void gartedor_smn_alert_refresh(GARTEDOR_SMN_ALERT_REFRESH_ENTRY o)
+		{
+            smkdsMsgingLogger.Debug(">> gartedor_smn_alert_refresh");
+
+			LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(o.identification_information.printer_name);
+			if (lps != null)
+			{
+				lock(lps.S)
+				{
+					lps.AlertRefresh(o);
+					if (lps.IsDisposed)
+					{
+						LocalPrintSessionManager.Singleton.DeleteLocalPrintSession(lps.PrinterDriverName);
+					}
+				}
+			}
+            smkdsMsgingLogger.Debug("<< gartedor_smn_alert_refresh");
+		}
 		#endregion
 	}
 }

@@ -128,7 +128,7 @@ namespace NordeTia
                 {
                     logger.Info("Device Alert subscription expired or previous subscription failed! Resubscribing....");
 
-                    string eventSinkEndPoint = DeviceAlertListener.GetInstance().GetEventSinkEndPoint();
+                    System.ServiceModel.EndpointAddress eventSinkEndPoint = DeviceAlertListener.GetInstance().GetEventSinkEndPoint();
 
                     this.IsSubscribedToDeviceAlert = subscription.Subscribe(eventSinkEndPoint);
 

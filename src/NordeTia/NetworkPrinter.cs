@@ -145,7 +145,7 @@ namespace NordeTia
                     PrintQueue _printQueue = PortUtil.IsPrinterOffline(printerName);
                     if (_printQueue.IsOffline == false)
                     {
-                        string eventSinkEndPoint = JobStatusListener.GetInstance().GetEventSinkEndPoint();
+                        System.ServiceModel.EndpointAddress eventSinkEndPoint = JobStatusListener.GetInstance().GetEventSinkEndPoint();
 
                         this.IsSubscribedToPrintJobStatus = subscription.Subscribe(eventSinkEndPoint);
 

@@ -1,11 +1,11 @@
-namespace KDInterProcess {
+namespace NordeTia.MessageBroker.XSDContractData {
     using System.Xml.Serialization;
     
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikdocumentsolutions.com/ws/status_monitor/nordetia", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printvendor.example/ws/status_monitor/nordetia", IncludeInSchema=false)]
     public enum ItemChoiceType {
         
         /// <remarks/>

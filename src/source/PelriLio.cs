@@ -41,7 +41,7 @@ namespace NordeTia.Common
     public enum ScanEventType { ScannerStatusSummary, ScannerStatusCondition, ScanAvailable };
     public enum PrinterPortType { Unknown, USB, TCP_IP, WSD, IPP_IPPS };
     public enum EventingType { JOB_STATUS, DEVICE_ALERT };
-    public enum ErrorStateType { OpeningEventSink, SubscriptionSucceeded, ErrorOccurred, EventSinkOpened, UnknownStateType, Closed };
+    public enum ErrorStateType { NOERROR, OpeningEventSink, SubscriptionSucceeded, ErrorOccurred, EventSinkOpened, UnknownStateType, Closed };
     public enum EventSinkEvent { Opening, Opened, Faulted, Closed, SubscribeFailed, UnsubscribeFailed };
 
     internal enum SECURITY_IMPERSONATION_LEVEL { SecurityAnonymous, SecurityIdentification, SecurityImpersonation, SecurityDelegation }

@@ -86,7 +86,7 @@ namespace NordeTia.PrintSession
             cUPSLogger.Info("==<< Client SetUSBDeviceInfo");
         }
 
-        public override void SetNetDeviceInfo(IDENTIFICATION_ENTRY idEntry, NordeTia.KDDeviceInformation.get_device_identification_informationResponse idInfo, NordeTia.KDDeviceInformation.get_device_constitution_informationResponse constInfo, SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertInfo)
+        public override void SetNetDeviceInfo(IDENTIFICATION_ENTRY idEntry, KDDeviceInformation.get_device_identification_informationResponse idInfo, KDDeviceInformation.get_device_constitution_informationResponse constInfo, SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertInfo)
         {
             cUPSLogger.Warn("Network Set Device Info is not supported in USB Devices");
         }
@@ -198,12 +198,12 @@ namespace NordeTia.PrintSession
             cUPSLogger.Info("==<< Client UsbDeviceAlert");
         }
 
-        public override void NetJobStatus(NordeTia.KDJobManagement.job_status_informationEvent1 o)
+        public override void NetJobStatus(KDJobManagement.job_status_informationEvent1 o)
         {
             cUPSLogger.Warn("Network Job Status Event is not supported in USB Devices");
         }
 
-        public override void NetDeviceAlert(NordeTia.KDDeviceStatus.device_alert_informationEvent1 o)
+        public override void NetDeviceAlert(KDDeviceStatus.device_alert_informationEvent1 o)
         {
             cUPSLogger.Warn("Network Device Alert Event is not supported in USB Devices");
         }

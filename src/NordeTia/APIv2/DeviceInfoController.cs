@@ -204,14 +204,14 @@ namespace NordeTia
               }
         }
 
-        public get_service_informationResponse GetServiceInformation()
+        public KDDeviceInformation.get_service_informationResponse GetServiceInformation()
         {
             logger.Info("ENTER >>> [DeviceInfoController] ---GetServiceInformation() ---");
             try
             {
                 // 1 Create Request and do get_service_information
-                get_service_informationRequest request = new get_service_informationRequest();
-                get_service_informationResponse response = deviceInformationClient.get_service_information(request);
+                KDDeviceInformation.get_service_informationRequest request = new KDDeviceInformation.get_service_informationRequest();
+                KDDeviceInformation.get_service_informationResponse response = deviceInformationClient.get_service_information(request);
 
                 if (!"SUCCESS".Equals(response.result))
                 {

@@ -3,7 +3,8 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using KDInterProcess;
+using NordeTia.MessageBroker.XSDContractData;
+using NordeTia.MessageBroker.Exceptions;
 using log4net;
 
 namespace NordeTia
@@ -124,6 +125,45 @@ namespace NordeTia
             
             logger.Info("LEAVE <<< sendLmnGartedorDeviceStatus");
             return ret;
+        }
+
+
+        /// <summary>
+        /// Sends the job reference id to the language monitor.
+        /// Throws GARTEDOR_LanguageMonitorCommunicationException when the language monitor cannot be reached.
+        /// </summary>
+        public void lmn_gartedor_job_id(LMN_GARTEDOR_JOB_ID_ENTRY o)
+        {
+            if (!SendLmnGartedorJobId(o))
+            {
+                throw new GARTEDOR_LanguageMonitorCommunicationException("Failed to send lmn_gartedor_job_id to language monitor");
+            }
+        }
+
+
+        /// <summary>
+        /// Tells the language monitor to end the print session.
+        /// Throws GARTEDOR_LanguageMonitorCommunicationException when the language monitor cannot be reached.
+        /// </summary>
+        public void lmn_gartedor_exit(LMN_GARTEDOR_EXIT_ENTRY o)
+        {
+            if (!SendLmnGartedorExit(o))
+            {
+                throw new GARTEDOR_LanguageMonitorCommunicationException("Failed to send lmn_gartedor_exit to language monitor");
+            }
+        }
+
+
+        /// <summary>
+        /// Asks the language monitor for the device status (it answers with gartedor_lnm_device_info).
+        /// Throws GARTEDOR_LanguageMonitorCommunicationException when the language monitor cannot be reached.
+        /// </summary>
+        public void lmn_gartedor_device_status(LMN_GARTEDOR_DEVICE_STATUS_ENTRY o)
+        {
+            if (!SendLmnGartedorDeviceStatus(o))
+            {
+                throw new GARTEDOR_LanguageMonitorCommunicationException("Failed to send lmn_gartedor_device_status to language monitor");
+            }
         }
     }
 }

@@ -31,7 +31,6 @@ namespace NordeTia
 
         private MonitoringSessionManager()
         {
-	        languageMonitorSender = new LanguageMonitorSender("\\\\.\\pipe\\kyoceradocumentsolutions\\language_monitor");
         }
 
         public static MonitoringSessionManager GetInstance()
@@ -365,13 +364,6 @@ namespace NordeTia
             logger.Info("LEAVE <<< MonitoringSessionManager::OnDeviceAlertThread()");
         }
 
-        private static XmlReader CreateSafeReader(Stream stream)
-        {
-            XmlReaderSettings settings = new XmlReaderSettings();
-            settings.DtdProcessing = DtdProcessing.Prohibit;
-            settings.XmlResolver = null;
-            return XmlReader.Create(stream, settings);
-        }
 
         private string GetPrinterNameFromXML(string XMLmessage) {
             logger.Info("ENTER >>> MonitoringSessionManager::GetPrinterNameFromXML()");
@@ -546,35 +538,5 @@ namespace NordeTia
             }
         }
 
-        private void SendZeroReferenceID(string XMLmessage)
-        {
-            logger.Debug("ENTER >>> " + "MonitoringSessionManager::SendZeroReferenceID()");
-
-	        MemoryStream ns = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(XMLmessage));
-            XmlSerializer sr = new XmlSerializer(typeof(KDInterProcess.nordetiaRequest));
-            KDInterProcess.nordetiaRequest request = (KDInterProcess.nordetiaRequest)sr.Deserialize(CreateSafeReader(ns));
-
-           if (request.gartedor_lnm_init != null)
-            {               
-		        string sJobStatusFilterID = Common.CommonUtil.GetJobStatusFilterID();
-		
-                KDInterProcess.LMN_GARTEDOR_JOB_ID_ENTRY lmnGartedorJobId = XMLMapperForSenders.XMLMapGartedorLnmInitEntry(request.gartedor_lnm_init.identification_information,
-                                                                                                            "0",
-                                                                                                            sJobStatusFilterID);	
-                if (languageMonitorSender.SendLmnGartedorJobId(lmnGartedorJobId))
-                {
-                    logger.Info("MonitoringSessionManager::SendZeroReferenceID() :: LMN_GARTEDOR_JOB_ID_ENTRY is sent with Job Reference ID = 0.");
-                }
-                else
-                {
-                    logger.Error("MonitoringSessionManager::SendZeroReferenceID() :: Failed to connect to language monitor.");
-                }
-            }
-            else
-            {
-                logger.Error("MonitoringSessionManager::SendZeroReferenceID() :: Unknown message.");
-            }
-            logger.Debug("LEAVE <<< " + "MonitoringSessionManager::SendZeroReferenceID()");
-		}
     }
 }

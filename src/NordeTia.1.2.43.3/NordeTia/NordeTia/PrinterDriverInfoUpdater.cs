@@ -393,5 +393,68 @@ namespace NordeTia
 
             return false;
         }
+
+        /// <summary>
+        /// Returns the port type of an installed printer and the name of its port (the Port value of the printer's registry key)
+        /// </summary>
+        /// <param name="printerRegistryKeyName"></param>
+        /// <param name="portName"></param>
+        /// <returns></returns>
+        public static NordeTia.Common.PrinterPortType GetPrinterPortType(String printerRegistryKeyName, out String portName)
+        {
+            RegistryKey regKey = null;
+            portName = "";
+
+            try
+            {
+                regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Print\\Printers\\" + printerRegistryKeyName);
+                if (regKey != null)
+                {
+                    Object portResult = regKey.GetValue("Port");
+                    if (portResult != null)
+                    {
+                        portName = portResult.ToString();
+                        return NordeTia.Common.PortUtil.GetPrinterPortType(portName);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Error(ex.ToString());
+            }
+            finally
+            {
+                if (regKey != null)
+                {
+                    regKey.Close();
+                }
+            }
+
+            return NordeTia.Common.PrinterPortType.Unknown;
+        }
+
+        /// <summary>
+        /// Asks the device at the given address for its serial number, empty if the device does not answer
+        /// </summary>
+        /// <param name="ipAddress"></param>
+        /// <returns></returns>
+        public static string GetSerialID(string ipAddress)
+        {
+            try
+            {
+                DeviceInfoController deviceInfoController = new DeviceInfoController(ipAddress);
+                KDDeviceInformation.get_device_identification_informationResponse deviceInfoResponse = deviceInfoController.GetDeviceIdentificationInformation();
+                if (deviceInfoResponse.information != null)
+                {
+                    return deviceInfoResponse.information.unique_information.serial_number;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Error("Serial ID of " + ipAddress + " cannot be retrieved. " + ex.ToString());
+            }
+
+            return "";
+        }
     }
 }

@@ -733,7 +733,7 @@ namespace NordeTia
                 if (pdi != null)
                 {
                     // Checks only network port type
-                    if ((pdi.Type != (int)PrinterPortType.USB) && (pdi.Type != (int)PrinterPortType.UNKNOWN))
+                    if ((pdi.Type != (int)PrinterPortType.USB) && (pdi.Type != (int)PrinterPortType.Unknown))
                     {
                         // Find a port by ip address
                         PortInfo portInfo = GetPrinterDriverPortByAddress(pdi.Port.Address);

@@ -256,6 +256,18 @@ namespace NordeTia
             PrinterDriver = pdi;
             EventType = eType;
         }
+
+		/// <summary>
+		/// Printer driver information this status refers to (PrinterDriverInfoManager)
+		/// </summary>
+		public PrinterDriverInfo Printer;
+
+		// Constructor
+		public PrinterDriverInfoRegistryStatus(PrinterDriverInfo pdi, PrinterDriverInfoRegistryStatusType eType)
+		{
+			Printer = pdi;
+			EventType = eType;
+		}
 	}
 
 	/// <summary>

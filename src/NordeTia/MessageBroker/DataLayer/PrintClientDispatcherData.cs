@@ -1,0 +1,23 @@
+namespace NordeTia.MessageBroker.DataLayer
+{
+    /// <summary>
+    /// Data handed from a print client message to its dispatcher thread:
+    /// the message and the print client init data that came with it (gartedor_lnm_init only).
+    /// </summary>
+    public class PrintClientDispatcherData<T> where T : class
+    {
+        public T o;
+        public NordeTia.MessageBroker.WCFContractData.PrintClientInitData clientData;
+
+        public PrintClientDispatcherData(T o)
+            : this(o, null)
+        {
+        }
+
+        public PrintClientDispatcherData(T o, NordeTia.MessageBroker.WCFContractData.PrintClientInitData clientData)
+        {
+            this.o = o;
+            this.clientData = clientData;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace NordeTia.MessageBroker.XSDContractData {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printvendor.example/ws/status_monitor/nordetia")]
+    public partial class GARTEDOR_LNM_DEVICE_ALERT_EVENT_ENTRY {
+        
+        private IDENTIFICATION_ENTRY identification_informationField;
+        
+        private ALERT_INFORMATION_ENTRY[] informationField;
+        
+        public IDENTIFICATION_ENTRY identification_information {
+            get {
+                return this.identification_informationField;
+            }
+            set {
+                this.identification_informationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("information")]
+        public ALERT_INFORMATION_ENTRY[] information {
+            get {
+                return this.informationField;
+            }
+            set {
+                this.informationField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace NordeTia.Utils
+{
+    enum TOKEN_INFORMATION_CLASS
+    {
+        TokenUser = 1
+    }
+}
