@@ -7,6 +7,10 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 out="$root/build"
 dotnet build "$root/src/NordeTia.csproj" -o "$out" -nologo -v q
+# spooler.exe and the status monitor (KDSSTM.exe) stand-ins; the spooler writes the printers of
+# stubs/win32/printers.txt into Mono's registry and installs the status monitor where NordeTia looks for it.
+sh "$root/stubs/build.sh" "$out"
+(cd "$out" && mono spooler.exe)
 
 # The service's data directory is CommonApplicationData + "\NordeTia"; under Mono CommonApplicationData is
 # /usr/share and "\" is part of the file name, so log4net.xml goes to the literal path below.

@@ -134,7 +134,7 @@ namespace NordeTia.MessageBroker
 
                     lock (lps.S)
                     {
-                        lps.JobInit(request.gartedor_lnm_init, string.Empty);
+                        lps.JobInit(request.gartedor_lnm_init, request.gartedor_lnm_init.client_address);
                         DeleteIfDisposed(lps);
                     }
                 }

@@ -124,6 +124,12 @@ namespace NordeTia.MessageBroker
 					subscription.SerialNumber = serialNumber;
 					subscription.AlertType = information.AlertType;
 					subscription.Client = new KNVProxy(information.NotifyTo);
+					if (subscription.Device.DeviceAlertSubscriptionExpiry != null)
+					{
+						// the subscription lasts as long as the device alert subscription on the device
+						response.Expires = new Expires();
+						response.Expires.Value = subscription.Device.DeviceAlertSubscriptionExpiry.Value;
+					}
 					if (settingInformation != null && settingInformation.ConnectivityCheckingInterval > 0)
 					{
 						subscription.StartConnectivityChecking(settingInformation.ConnectivityCheckingInterval, OnConnectivityChecking);

@@ -84,7 +84,9 @@ namespace NordeTia.MessageBroker
 
 				try
 				{
-					serviceHost.Close();
+					// a message being handled gets one second to finish (under Mono, the listener of a host
+					// can otherwise keep Close waiting for the whole default close timeout of one minute)
+					serviceHost.Close(TimeSpan.FromSeconds(1));
 				}
 				catch (Exception ex)
 				{

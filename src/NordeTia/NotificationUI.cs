@@ -61,12 +61,12 @@ namespace NordeTia
 
         private string GetStatusMonitorPath()
         {
-            if (System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine).Equals("AMD64"))
+            if ("AMD64".Equals(System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine)))
             {
                 notifUILogger.Info("Processor Architecture = " + System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine));
                 return Path.Combine(System.Environment.SystemDirectory, "spool", "drivers", "x64", "3", "KDSSTM.exe");
             }
-            else if (System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine).Equals("ARM64"))
+            else if ("ARM64".Equals(System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine)))
             {
                 notifUILogger.Info("Processor Architecture = " + System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", System.EnvironmentVariableTarget.Machine));
                 return Path.Combine(System.Environment.SystemDirectory, "spool", "drivers", "ARM64", "3", "KDSSTM.exe");

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace NordeTia.Tests
 {
+    [Collection("NordeTia hosts")]
     public class ServiceTests
     {
         private static bool Listening(int port)

@@ -44,6 +44,10 @@ namespace NordeTia.PrintSession
                 }
 
                 PrinterDriver _printerDriver = PrinterDriverManager.Singleton.GetPrinterDriverFromCache(_printerDriverName);
+                if (_printerDriver == null || _printerDriver.Printer == null) {
+                    lPSMLogger.Error("No supported printer driver (" + _printerDriverName + ")");
+                    return null;
+                }
 
                 bool monitorFlag = PrinterDriverInfoUpdater.GetUserPrinterPopupValue(sid, _printerDriver.PrinterRegistryKeyName);
 

@@ -1,6 +1,8 @@
 using System;
-using System.ServiceModel;
-using System.ServiceModel.Discovery;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using KDDeviceInformation;
 using log4net;
@@ -8,8 +10,10 @@ using log4net;
 namespace NordeTia
 {
     /// <summary>
-    /// Listens for the WS-Discovery Hello announcements of devices. For each device that announces itself,
-    /// asks it for its serial number and raises OnDeviceDiscoveryEvent with the device's address and identity.
+    /// Listens for the WS-Discovery (April 2005) Hello announcements of devices on UDP multicast 239.255.255.250:3702.
+    /// For each device that announces itself, asks it for its serial number and raises OnDeviceDiscoveryEvent with
+    /// the device's address and identity. (A plain UDP socket: the WCF announcement service of Mono does not join
+    /// the multicast group on an interface that does not list the group yet, so it hears nothing.)
     /// </summary>
     public class DeviceDiscoveryListener
     {
@@ -18,7 +22,8 @@ namespace NordeTia
 
         private readonly ILog logger;
         private object synchronizer;
-        private ServiceHost announcementHost;
+        private UdpClient udpClient;
+        private string lastMessage;
 
         public event DeviceDiscoveryHandler OnDeviceDiscoveryEvent;
 
@@ -29,21 +34,20 @@ namespace NordeTia
         }
 
         /// <summary>
-        /// Starts listening to the announcements (UDP multicast, WS-Discovery April 2005).
+        /// Starts listening to the announcements.
         /// </summary>
         public void Start()
         {
             lock (synchronizer)
             {
-                if (announcementHost != null)
+                if (udpClient != null)
                     Stop();
 
-                AnnouncementService announcementService = new AnnouncementService();
-                announcementService.OnlineAnnouncementReceived += new EventHandler<AnnouncementEventArgs>(OnOnlineAnnouncementReceived);
-
-                announcementHost = new ServiceHost(announcementService);
-                announcementHost.AddServiceEndpoint(new UdpAnnouncementEndpoint(DiscoveryVersion.WSDiscoveryApril2005));
-                announcementHost.Open();
+                udpClient = new UdpClient();
+                udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, FunctionDiscoveryUtil.DiscoveryEndPoint.Port));
+                udpClient.JoinMulticastGroup(FunctionDiscoveryUtil.DiscoveryEndPoint.Address);
+                udpClient.BeginReceive(new AsyncCallback(OnReceive), udpClient);
             }
         }
 
@@ -54,30 +58,42 @@ namespace NordeTia
         {
             lock (synchronizer)
             {
-                if (announcementHost == null)
+                if (udpClient == null)
                     return;
 
-                try
-                {
-                    announcementHost.Close();
-                }
-                catch (Exception e)
-                {
-                    logger.Error(e);
-                    announcementHost.Abort();
-                }
-                announcementHost = null;
+                udpClient.Close();
+                udpClient = null;
                 logger.Info("Auto Device Discovery server has stopped");
             }
         }
 
-        private void OnOnlineAnnouncementReceived(object sender, AnnouncementEventArgs e)
+        private void OnReceive(IAsyncResult result)
         {
-            foreach (Uri xAddr in e.EndpointDiscoveryMetadata.ListenUris)
+            UdpClient client = (UdpClient)result.AsyncState;
+            IPEndPoint sender = null;
+            byte[] message;
+            try
             {
-                logger.Info("Hello from " + e.EndpointDiscoveryMetadata.Address + " at " + xAddr);
-                ThreadPool.QueueUserWorkItem(new WaitCallback(DeviceDiscovered), xAddr.DnsSafeHost);
-                break;
+                message = client.EndReceive(result, ref sender);
+                client.BeginReceive(new AsyncCallback(OnReceive), client);
+            }
+            catch (Exception e)
+            {
+                if (client == udpClient) // not stopped
+                    logger.Error("Auto Device Discovery server stops receiving : " + e.Message);
+                return;
+            }
+
+            // devices send each announcement several times
+            string text = Encoding.UTF8.GetString(message);
+            if (text == lastMessage)
+                return;
+            lastMessage = text;
+
+            foreach (KeyValuePair<string, Uri> endpoint in FunctionDiscoveryUtil.ReadEndpoints(message, "Hello"))
+            {
+                logger.Info("Hello from urn:uuid:" + endpoint.Key + " at " + endpoint.Value);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(DeviceDiscovered), endpoint.Value.DnsSafeHost);
             }
         }
 

@@ -52,12 +52,14 @@ namespace NordeTia.MessageBroker
                 deviceAlertListener.Init(hostAddress, new Guid(deviceAlertGuid), new EventListenerStatusHandler(OnEventListenerStatus));
                 deviceAlertListener.Subscribe(new DeviceAlertEventHandler(OnDeviceAlert));
                 deviceAlertListener.Start();
+                WaitForEventSink(deviceAlertListener);
                 DeviceAlertEndpoint = deviceAlertListener.GetEventSinkEndPoint().ToString();
 
                 JobStatusListener jobStatusListener = JobStatusListener.GetInstance();
                 jobStatusListener.Init(hostAddress, new Guid(jobStatusGuid), new EventListenerStatusHandler(OnEventListenerStatus));
                 jobStatusListener.Subscribe(new JobStatusEventHandler(OnJobStatus));
                 jobStatusListener.Start();
+                WaitForEventSink(jobStatusListener);
                 JobStatusEndpoint = jobStatusListener.GetEventSinkEndPoint().ToString();
 
                 isStarted = true;
@@ -95,6 +97,16 @@ namespace NordeTia.MessageBroker
                 isStarted = false;
                 nDMRHLogger.Info("Device alert and job status hosts have stopped");
             }
+        }
+
+        /// <summary>
+        /// Waits (up to 10 s) until the event sink of the listener is open or has failed:
+        /// the HTTP transport of Mono cannot open two sinks on one port at the same time.
+        /// </summary>
+        private static void WaitForEventSink(AbstractNordeTiaEventListener listener)
+        {
+            for (int i = 0; i < 100 && listener.ErrorState != ErrorStateType.EventSinkOpened && listener.ErrorState != ErrorStateType.ErrorOccurred; i++)
+                Thread.Sleep(100);
         }
 
         private void OnEventListenerStatus(EventingType eventingType, ErrorStateType errorStateType)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using NordeTia.MessageBroker;
 using NordeTia.MessageBroker.Exceptions;
+using NordeTia.MessageBroker.WCFContractData;
 using NordeTia.MessageBroker.XSDContractData;
 using NordeTia.Utils;
 using log4net;
@@ -65,6 +66,25 @@ namespace NordeTia.PrintSession
                 {
                     printLocalProxy = new NotificationUI(printerDriver.PrinterName, false);
                     printLocalProxy.Show();
+                }
+
+                if (IsPrintClientAddress(clientAddress))
+                {
+                    // The job comes from a print client: it follows the job with its own status monitor
+                    PrintClientInitData clientData = new PrintClientInitData();
+                    clientData.ServerIPAddress = LocalMachineDomainUtil.GetLocalHostAddress();
+                    clientData.JobRefID = jobInfo.JobReferenceID;
+                    clientData.JobStatusFilterID = jobInfo.JobStatusFilterID;
+                    clientData.PrinterPortType = (int)printerDriver.Printer.PrinterConnectionType;
+                    try
+                    {
+                        ProducePrintClientProxy(clientAddress).gartedor_lnm_init(o, clientData);
+                    }
+                    catch (GARTEDOR_PrintClientCommunicationException e)
+                    {
+                        lPSLogger.Error(e.ToString());
+                        DeletePrintClientProxy(clientAddress);
+                    }
                 }
 
                 LMN_GARTEDOR_JOB_ID_ENTRY lmn_gartedor_job_id_entry =
@@ -275,8 +295,7 @@ namespace NordeTia.PrintSession
         /// </summary>
         protected bool IsPrintClientAddress(String clientAddress)
         {
-            return !String.IsNullOrEmpty(clientAddress) &&
-                clientAddress != LocalMachineDomainUtil.GetLocalHostAddress();
+            return LocalMachineDomainUtil.IsClientAddress(clientAddress);
         }
 
         protected PrintClientProxy ProducePrintClientProxy(String clientAddress)

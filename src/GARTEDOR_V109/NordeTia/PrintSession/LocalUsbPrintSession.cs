@@ -130,7 +130,7 @@ namespace NordeTia.PrintSession
                 if (HasPrintClient())
                 {
                     foreach (KeyValuePair<string, PrintClientProxy> pair in
-                        printClientProxyList)
+                        new List<KeyValuePair<string, PrintClientProxy>>(printClientProxyList))
                     {
                         try
                         {
@@ -357,7 +357,7 @@ namespace NordeTia.PrintSession
                 {
                     // Send the device alert event to the all print clients
                     foreach (KeyValuePair<String, PrintClientProxy> pair in
-                        printClientProxyList)
+                        new List<KeyValuePair<string, PrintClientProxy>>(printClientProxyList))
                     {
                         try
                         {

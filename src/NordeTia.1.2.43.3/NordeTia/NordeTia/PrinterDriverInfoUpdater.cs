@@ -21,12 +21,12 @@ namespace NordeTia
         /// <returns></returns>
         static String GetStatusMonitorPath()
         {
-            if (Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine).Equals("AMD64"))
+            if ("AMD64".Equals(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine)))
             {
                 LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor process (" + Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine) + ")");
                 return Environment.SystemDirectory + "\\spool\\drivers\\x64\\3\\";
             }
-            else if (Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine).Equals("ARM64"))
+            else if ("ARM64".Equals(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine)))
             {
                 LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor process (" + Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE", EnvironmentVariableTarget.Machine) + ")");
                 return Environment.SystemDirectory + "\\spool\\drivers\\ARM64\\3\\";

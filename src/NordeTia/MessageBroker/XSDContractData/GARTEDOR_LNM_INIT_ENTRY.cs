@@ -16,6 +16,8 @@ namespace NordeTia.MessageBroker.XSDContractData {
         
         private string OEMResIDField;
         
+        private string client_addressField;
+        
         public IDENTIFICATION_ENTRY identification_information {
             get {
                 return this.identification_informationField;
@@ -49,6 +51,15 @@ namespace NordeTia.MessageBroker.XSDContractData {
             }
             set {
                 this.OEMResIDField = value;
+            }
+        }
+        
+        public string client_address {
+            get {
+                return this.client_addressField;
+            }
+            set {
+                this.client_addressField = value;
             }
         }
     }

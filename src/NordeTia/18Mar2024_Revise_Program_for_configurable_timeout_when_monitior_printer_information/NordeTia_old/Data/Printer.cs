@@ -458,7 +458,7 @@ namespace NordeTia
 
 			foreach(PrinterDriver printerDriver in printerDriverCache.Values)
             {
-				if(supportedPrinterDrivers.ContainsKey(printerDriver.PrinterName))
+				if(supportedPrinterDrivers.ContainsValue(printerDriver.PrinterName))
                 {
 					logger.Debug("Unchanged : " + printerDriver.PrinterName);
 					diList.Add(new PrinterDriverInfoRegistryStatus(printerDriver, PrinterDriverInfoRegistryStatusType.Unchanged));
@@ -593,7 +593,7 @@ namespace NordeTia
                         else if (driverInfoRegistryStatus.EventType == PrinterDriverInfoRegistryStatusType.Unchanged)
                         {
 							logger.Info("PrinterDriver for (" + driverInfoRegistryStatus.PrinterDriver.PrinterName + ") is unchanged in the registry");
-							NordeTia.Common.PrinterPortType pType = driverInfoRegistryStatus.PrinterDriver.Printer.PrinterConnectionType;
+							NordeTia.Common.PrinterPortType pType = driverInfoRegistryStatus.PrinterDriver.Printer != null ? driverInfoRegistryStatus.PrinterDriver.Printer.PrinterConnectionType : NordeTia.Common.PrinterPortType.Unknown;
 							NordeTia.Printer printerObject = driverInfoRegistryStatus.PrinterDriver.Printer;
                             NordeTia.Printer searchedPrinterObject=null;
 
