@@ -30,12 +30,9 @@ namespace NordeTia.Tests
 
         public KNVTests()
         {
-            ProcessStartInfo psi = new ProcessStartInfo("python3", PrinterStandIn() + " " + Device);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardInput = true;
-            psi.RedirectStandardOutput = true;
-            printer = Process.Start(psi);
-            printer.StandardOutput.ReadLine(); // "printer ... at http://127.0.0.61:9090": it listens
+            printer = Process.Start("sh", "-c 'exec python3 " + PrinterStandIn() + " " + Device + " </dev/null >/dev/null 2>&1'");
+            for (int i = 0; i < 100 && !Answers(); i++)
+                Thread.Sleep(100);
 
             string host = LocalMachineDomainUtil.GetLocalHostAddress();
             NetDevMessageReceiverHost.Singleton.Start(host, "67EB3180-5C7F-488d-A752-197B476096DC", "01F3ACC8-7E01-4758-ABD0-99BE56B2CDE9");
@@ -59,6 +56,19 @@ namespace NordeTia.Tests
         private static string PrinterStandIn([CallerFilePath] string testFile = "")
         {
             return Path.Combine(Path.GetDirectoryName(testFile), "../../stubs/printer/printer.py");
+        }
+
+        private static bool Answers()
+        {
+            try
+            {
+                Printer("state");
+                return true;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
         }
 
         private static string Printer(string command)
@@ -132,7 +142,7 @@ namespace NordeTia.Tests
             Assert.Contains("\"subscriptions\": {}", Printer("state"));
         }
 
-        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
         public class Callbacks : IClient
         {
             private readonly BlockingCollection<object> received = new BlockingCollection<object>();
