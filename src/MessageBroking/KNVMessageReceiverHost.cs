@@ -4,13 +4,12 @@ namespace NordeTia.MessageBroker
 	using PelriLio;
 	using PelriLio.Data;
 	using System;
-	using System.Net.NetworkInformation;
 	using System.ServiceModel;
 
 	/// <summary>
 	/// Hosts the NordeTia interface (PelriLio.INordeTia, KNVMessaging) at
 	/// net.tcp://&lt;host&gt;:9247/ws/nordetia/interface. While it runs, device alert events
-	/// and network changes go to KNVMessaging for the subscribed clients.
+	/// go to KNVMessaging for the subscribed clients.
 	/// </summary>
 	public class KNVMessageReceiverHost : WCFMessageReceiverHost
 	{
@@ -45,7 +44,6 @@ namespace NordeTia.MessageBroker
 			if (IsStarted && !isListening)
 			{
 				DeviceAlertListener.GetInstance().Subscribe(new DeviceAlertEventHandler(KNVMessaging.Singleton.OnDeviceAlertEvent));
-				NetworkChange.NetworkAvailabilityChanged += KNVMessaging.Singleton.OnNetworkAvailabilityChanged;
 				isListening = true;
 			}
 		}
@@ -55,7 +53,6 @@ namespace NordeTia.MessageBroker
 			if (isListening)
 			{
 				DeviceAlertListener.GetInstance().Unsubscribe(new DeviceAlertEventHandler(KNVMessaging.Singleton.OnDeviceAlertEvent));
-				NetworkChange.NetworkAvailabilityChanged -= KNVMessaging.Singleton.OnNetworkAvailabilityChanged;
 				isListening = false;
 			}
 

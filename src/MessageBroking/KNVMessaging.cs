@@ -38,6 +38,8 @@ namespace NordeTia.MessageBroker
 			knvMsgingLogger = LogManager.GetLogger(typeof(KNVMessaging));
 			synchronizer = new object();
 			subscriptionList = new Dictionary<string, DeviceStatusSubscription>();
+			// once for the process: under Mono, removing the last handler and adding one again breaks its network watch
+			NetworkChange.NetworkAvailabilityChanged += OnNetworkAvailabilityChanged;
 		}
 
 		public static KNVMessaging Singleton

@@ -17,7 +17,7 @@ using System.Xml.Serialization;
 using PelriLio;
 using PelriLio.Data;
 
-[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)] // Mono can leave a new session unanswered with Single
 class KnvClient : IClient
 {
     public void NotifyDeviceStatus(DeviceStatusInformationEvent deviceStatus) { Print("NotifyDeviceStatus", deviceStatus); }

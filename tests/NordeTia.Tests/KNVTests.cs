@@ -24,8 +24,16 @@ namespace NordeTia.Tests
         private const string NotifyTo = "net.tcp://127.0.0.1:9248/knvtests";
 
         private readonly Process printer;
-        private readonly ServiceHost clientHost;
-        private readonly Callbacks callbacks = new Callbacks();
+
+        // the client's own host: opened once, it stays open for the whole run
+        private static readonly Callbacks callbacks = new Callbacks();
+        private static readonly Lazy<ServiceHost> clientHost = new Lazy<ServiceHost>(() =>
+        {
+            ServiceHost host = new ServiceHost(callbacks);
+            host.AddServiceEndpoint(typeof(IClient), new NetTcpBinding(SecurityMode.None), NotifyTo);
+            host.Open();
+            return host;
+        });
         private readonly INordeTia nordeTia;
 
         public KNVTests()
@@ -38,18 +46,15 @@ namespace NordeTia.Tests
             NetDevMessageReceiverHost.Singleton.Start(host, "67EB3180-5C7F-488d-A752-197B476096DC", "01F3ACC8-7E01-4758-ABD0-99BE56B2CDE9");
             KNVMessageReceiverHost.Singleton.Start(host, "9247", "ws/nordetia/interface");
 
-            NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
-            clientHost = new ServiceHost(callbacks);
-            clientHost.AddServiceEndpoint(typeof(IClient), binding, NotifyTo);
-            clientHost.Open();
-            nordeTia = new ChannelFactory<INordeTia>(binding, "net.tcp://" + host + ":9247/ws/nordetia/interface").CreateChannel();
+            Assert.Equal(CommunicationState.Opened, clientHost.Value.State);
+            callbacks.Clear();
+            nordeTia = new ChannelFactory<INordeTia>(new NetTcpBinding(SecurityMode.None), "net.tcp://" + host + ":9247/ws/nordetia/interface").CreateChannel();
         }
 
         public void Dispose()
         {
             KNVMessageReceiverHost.Singleton.Stop();
             NetDevMessageReceiverHost.Singleton.Stop();
-            clientHost.Abort();
             printer.Kill();
         }
 
@@ -142,7 +147,7 @@ namespace NordeTia.Tests
             Assert.Contains("\"subscriptions\": {}", Printer("state"));
         }
 
-        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
         public class Callbacks : IClient
         {
             private readonly BlockingCollection<object> received = new BlockingCollection<object>();
@@ -155,6 +160,14 @@ namespace NordeTia.Tests
             public void NotifyServiceStatus(NordeTiaStatus status)
             {
                 received.Add(status);
+            }
+
+            public void Clear()
+            {
+                object o;
+                while (received.TryTake(out o))
+                {
+                }
             }
 
             /// <summary>The next callback (waits up to 10 s)</summary>
