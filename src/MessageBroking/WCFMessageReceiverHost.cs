@@ -61,6 +61,9 @@ namespace NordeTia.MessageBroker
 				try
 				{
 					host.AddServiceEndpoint(ContractType, binding, endpointAddress);
+					// Mono reads this section when a first message is deserialized; two first messages at once race
+					// in its configuration cache ("Item has already been added") and one is lost: read it before
+					System.Configuration.ConfigurationManager.GetSection("system.runtime.serialization/dataContractSerializer");
 					host.Open();
 					serviceHost = host;
 					hostLogger.Info("Host " + endpointAddress + " is opened");

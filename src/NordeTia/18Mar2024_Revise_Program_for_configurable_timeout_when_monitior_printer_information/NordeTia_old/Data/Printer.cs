@@ -178,6 +178,7 @@ namespace NordeTia
 		private readonly ILog logger;
 		protected Printer()
 		{
+			logger = LogManager.GetLogger(typeof(Printer));
 		}
 		
 		/// <summary>
