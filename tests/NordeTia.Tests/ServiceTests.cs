@@ -1,6 +1,9 @@
+using System;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Configuration.Install;
+using System.Reflection;
 using System.ServiceProcess;
 using Xunit;
 
@@ -34,6 +37,32 @@ namespace NordeTia.Tests
             }
             foreach (int port in new[] { 9244, 9245, 9246, 9247 })
                 Assert.False(Listening(port), "port " + port + " after Stop");
+        }
+
+        [Fact]
+        public void NetworkLossStopsTheNetworkHostsAndItsReturnStartsThemAgain()
+        {
+            WorkerSession ws = new WorkerSession();
+            ws.Start();
+            try
+            {
+                ws.NetworkAvailabilityChanged(null, Availability(false));
+                foreach (int port in new[] { 9244, 9245, 9246 })
+                    Assert.False(Listening(port), "port " + port + " without network");
+                ws.NetworkAvailabilityChanged(null, Availability(true));
+                foreach (int port in new[] { 9244, 9245, 9246 })
+                    Assert.True(Listening(port), "port " + port + " with network again");
+            }
+            finally
+            {
+                ws.Stop();
+            }
+        }
+
+        private static NetworkAvailabilityEventArgs Availability(bool isAvailable)
+        {
+            return (NetworkAvailabilityEventArgs)Activator.CreateInstance(typeof(NetworkAvailabilityEventArgs),
+                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { isAvailable }, null);
         }
 
         [Fact]
