@@ -5,6 +5,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.IO;
 using Microsoft.Win32.SafeHandles;
+using NordeTia.Common;
 using log4net;
 
 namespace NordeTia.PipeLib
