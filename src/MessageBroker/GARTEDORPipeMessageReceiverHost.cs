@@ -140,75 +140,27 @@ namespace NordeTia.MessageBroker
                 }
                 else if (request.gartedor_lnm_user_info != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_user_info.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.SetJobUserInfo(request.gartedor_lnm_user_info);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_user_info.identification_information, lps => lps.SetJobUserInfo(request.gartedor_lnm_user_info));
                 }
                 else if (request.gartedor_lnm_page != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_page.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.JobPageRead(request.gartedor_lnm_page);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_page.identification_information, lps => lps.JobPageRead(request.gartedor_lnm_page));
                 }
                 else if (request.gartedor_lnm_job_sent != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_job_sent.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.JobSent(request.gartedor_lnm_job_sent);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_job_sent.identification_information, lps => lps.JobSent(request.gartedor_lnm_job_sent));
                 }
                 else if (request.gartedor_lnm_device_alert_event != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_device_alert_event.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.UsbDeviceAlert(request.gartedor_lnm_device_alert_event);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_device_alert_event.identification_information, lps => lps.UsbDeviceAlert(request.gartedor_lnm_device_alert_event));
                 }
                 else if (request.gartedor_lnm_job_status_event != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_job_status_event.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.UsbJobStatus(request.gartedor_lnm_job_status_event);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_job_status_event.identification_information, lps => lps.UsbJobStatus(request.gartedor_lnm_job_status_event));
                 }
                 else if (request.gartedor_lnm_device_info != null)
                 {
-                    LocalPrintSession lps = GetSession(request.gartedor_lnm_device_info.identification_information);
-                    if (lps != null)
-                    {
-                        lock (lps.S)
-                        {
-                            lps.SetUSBDeviceInfo(request.gartedor_lnm_device_info);
-                            DeleteIfDisposed(lps);
-                        }
-                    }
+                    Dispatch(request.gartedor_lnm_device_info.identification_information, lps => lps.SetUSBDeviceInfo(request.gartedor_lnm_device_info));
                 }
                 else
                 {
@@ -221,14 +173,26 @@ namespace NordeTia.MessageBroker
             }
         }
 
-        private LocalPrintSession GetSession(IDENTIFICATION_ENTRY idEntry)
+        /// <summary>
+        /// Hands a message to the local print session of the printer it names.
+        /// </summary>
+        private void Dispatch(IDENTIFICATION_ENTRY idEntry, Action<LocalPrintSession> handle)
         {
             if (idEntry == null || String.IsNullOrEmpty(idEntry.printer_name))
             {
                 logger.Error("No printer name in the message.");
-                return null;
+                return;
             }
-            return LocalPrintSessionManager.Singleton.GetLocalPrintSession(idEntry.printer_name);
+
+            LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(idEntry.printer_name);
+            if (lps != null)
+            {
+                lock (lps.S)
+                {
+                    handle(lps);
+                    DeleteIfDisposed(lps);
+                }
+            }
         }
 
         private void DeleteIfDisposed(LocalPrintSession lps)

@@ -125,24 +125,7 @@ namespace NordeTia.MessageBroker
             string serialID = event1.job_status_informationEvent.information.identification_information.serial_number;
             nDMRHLogger.Info("Job status event from device " + serialID);
 
-            foreach (LocalPrintSession session in LocalPrintSessionManager.Singleton.GetLocalPrintSessionBySerialID(serialID))
-            {
-                LocalPrintSession l = session;
-                ThreadPool.QueueUserWorkItem(delegate(object o)
-                {
-                    try
-                    {
-                        lock (l.S)
-                        {
-                            l.NetJobStatus(event1);
-                        }
-                    }
-                    catch (Exception e)
-                    {
-                        nDMRHLogger.Error(e);
-                    }
-                });
-            }
+            ToSessions(serialID, l => l.NetJobStatus(event1));
         }
 
         /// <summary>
@@ -153,6 +136,14 @@ namespace NordeTia.MessageBroker
             string serialID = event1.device_alert_informationEvent.information.serial_number;
             nDMRHLogger.Info("Device alert event from device " + serialID);
 
+            ToSessions(serialID, l => l.NetDeviceAlert(event1));
+        }
+
+        /// <summary>
+        /// Hands an event to each print session of the device (by serial number), on a thread of the pool.
+        /// </summary>
+        private void ToSessions(string serialID, Action<LocalPrintSession> handle)
+        {
             foreach (LocalPrintSession session in LocalPrintSessionManager.Singleton.GetLocalPrintSessionBySerialID(serialID))
             {
                 LocalPrintSession l = session;
@@ -162,7 +153,7 @@ namespace NordeTia.MessageBroker
                     {
                         lock (l.S)
                         {
-                            l.NetDeviceAlert(event1);
+                            handle(l);
                         }
                     }
                     catch (Exception e)
