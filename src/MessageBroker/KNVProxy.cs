@@ -66,6 +66,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 knvProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
                 throw knvex;
             }
@@ -93,6 +94,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 knvProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
                 throw knvex;
             }

@@ -55,6 +55,7 @@ namespace NordeTia.MessageBroker
             catch(Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -82,6 +83,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -107,6 +109,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -132,6 +135,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -158,6 +162,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -184,6 +189,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -210,6 +216,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -236,6 +243,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -262,6 +270,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -288,6 +297,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -314,6 +324,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -340,6 +351,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
+                clientProxy.Abort();
                 GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }

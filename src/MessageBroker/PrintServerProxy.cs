@@ -47,6 +47,7 @@ namespace NordeTia.MessageBroker
             catch(Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
+                serverProxy.Abort();
                 GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -79,6 +80,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
+                serverProxy.Abort();
                 GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
@@ -105,6 +107,7 @@ namespace NordeTia.MessageBroker
             catch (Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
+                serverProxy.Abort();
                 GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
                 throw cpmex;
             }
