@@ -12,7 +12,10 @@ Commands change the state, one a line, on stdin or POSTed to http://ADDRESS:9090
   done REF [PAGES]      the job ends (COMPLETED / NORMAL, its log is kept)
   alert ID [TYPE] [PRI] raise an alert, e.g. "alert PAPER_EMPTY ERROR 3"
   clear [ID]            clear one alert, or all
-  auth METHOD           authentication method (OFF, the default, or e.g. LOCAL: cancel then logs in)
+  auth METHOD           authentication method (OFF, the default, or e.g. LOCAL: cancel then logs in; the state
+                        lists the user tokens logged in)
+  refuse [OP RESULT]    answer RESULT to the operation OP from now on, e.g. "refuse cancel_job NOT_CANCELABLE"
+                        (no arguments: answer it again)
   hello                 announce again
   state                 only answer the state
 """
@@ -41,7 +44,7 @@ endpoint = opt.uuid or str(uuid.uuid5(uuid.NAMESPACE_URL, 'printer-stand-in/' + 
 base = 'http://%s:9090' % opt.address
 
 lock = threading.RLock()
-state = {'alerts': [], 'jobs': {}, 'log': {}, 'auth': 'OFF', 'subscriptions': {}}
+state = {'alerts': [], 'jobs': {}, 'log': {}, 'auth': 'OFF', 'logins': [], 'refused': {}, 'subscriptions': {}}
 next_job = [1]
 
 
@@ -114,16 +117,20 @@ def command(line):
             alert_event()
         elif w and w[0] == 'auth' and len(w) > 1:
             state['auth'] = w[1]
+        elif w and w[0] == 'refuse':
+            state['refused'] = {w[1]: w[2]} if len(w) > 2 else {}
         elif w and w[0] == 'hello':
             hello()
         return json.dumps({'serial': serial, 'endpoint': endpoint, 'alerts': state['alerts'], 'jobs': list(state['jobs'].values()),
-                           'log': state['log'], 'auth': state['auth'], 'subscriptions': state['subscriptions']})
+                           'log': state['log'], 'auth': state['auth'], 'logins': state['logins'], 'subscriptions': state['subscriptions']})
 
 
 def operation(op, body, ns):
     """Answer of one device web-service operation: the children of <opResponse>."""
     arg = lambda name: (body.findtext('.//{%s}%s' % (ns, name)) or '').strip()
     ok = x('result', 'SUCCESS')
+    if op in state['refused']:
+        return x('result', state['refused'][op])
     if op == 'get_alert_information':
         return ok + alert_entries()
     if op == 'get_device_identification_information':
@@ -151,7 +158,10 @@ def operation(op, body, ns):
     if op == 'get_authentication_status':
         return x('authentication_method', state['auth']) + ok
     if op == 'login_system':
+        state['logins'].append('token-' + arg('userid'))
         return x('usertoken', x('token', 'token-' + arg('userid'))) + ok
+    if op == 'logout_system' and arg('token') in state['logins']:
+        state['logins'].remove(arg('token'))
     return ok  # get_service_information, destroy_*_enumeration, logout_system
 
 

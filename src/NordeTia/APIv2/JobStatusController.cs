@@ -180,34 +180,39 @@ namespace NordeTia
                     WsseSecurity.AttachSecurityHeader(token, this.jobManagementClient.InnerChannel);
                 }
 
-                //3. Get JobID
-                uint jobID = GetJobID(jobReferenceID, this.jobManagementClient);
                 string result = "";
-                if (jobID != 0)
+                try
                 {
-                    //3. Cancel job
-                    cancel_jobRequest request = new cancel_jobRequest();
-                    request.job_id = jobID;
-                    cancel_jobResponse ret = jobManagementClient.cancel_job(request);
-
-                    logger.Info("[JobStatusController] cancel job result = " + ret.result);
-                    if (!"SUCCESS".Equals(ret.result))
+                    //3. Get JobID
+                    uint jobID = GetJobID(jobReferenceID, this.jobManagementClient);
+                    if (jobID != 0)
                     {
-                        logger.Error("[JobStatusController] Error occured on device side when cancel job! result = " + ret.result);
-                        throw new NordeTiaDeviceControllerException(NordeTiaDeviceControllerErrorCode.ServiceError, new Exception("Service Error"));
-                    }
-                    result = ret.result;
-                }
-                else
-                {
-                    logger.Error("[JobStatusController] No JobID was retrieved jobID = " + jobID);
-                }
+                        //3. Cancel job
+                        cancel_jobRequest request = new cancel_jobRequest();
+                        request.job_id = jobID;
+                        cancel_jobResponse ret = jobManagementClient.cancel_job(request);
 
-                //4. Do logout
-                if (!IsAuthenticationOFF(authType))
+                        logger.Info("[JobStatusController] cancel job result = " + ret.result);
+                        if (!"SUCCESS".Equals(ret.result))
+                        {
+                            logger.Error("[JobStatusController] Error occured on device side when cancel job! result = " + ret.result);
+                            throw new NordeTiaDeviceControllerException(NordeTiaDeviceControllerErrorCode.ServiceError, new Exception("Service Error"));
+                        }
+                        result = ret.result;
+                    }
+                    else
+                    {
+                        logger.Error("[JobStatusController] No JobID was retrieved jobID = " + jobID);
+                    }
+                }
+                finally
                 {
-                    Logout(token, this.authenticationAuthorizationClient);
-                    WsseSecurity.AttachSecurityHeader(token, this.jobManagementClient.InnerChannel);
+                    //4. Do logout
+                    if (!IsAuthenticationOFF(authType))
+                    {
+                        Logout(token, this.authenticationAuthorizationClient);
+                        WsseSecurity.AttachSecurityHeader(token, this.jobManagementClient.InnerChannel);
+                    }
                 }
 
                 logger.Info("LEAVE <<< [JobStatusController] canceljob() ");
