@@ -83,8 +83,9 @@ namespace NordeTia.MessageBroker
 				try
 				{
 					// the device must answer: its serial number identifies its device alert events
-					DeviceInfoController deviceInfoCtrl = new DeviceInfoController(information.DeviceAddress);
-					KDDeviceInformation.get_device_identification_informationResponse idInfo = deviceInfoCtrl.GetDeviceIdentificationInformation();
+					KDDeviceInformation.get_device_identification_informationResponse idInfo;
+					using (DeviceInfoController deviceInfoCtrl = new DeviceInfoController(information.DeviceAddress))
+						idInfo = deviceInfoCtrl.GetDeviceIdentificationInformation();
 					string serialNumber = idInfo.information.unique_information.serial_number;
 
 					DeviceStatusSubscription subscription;
@@ -267,8 +268,8 @@ namespace NordeTia.MessageBroker
 			bool isOnline;
 			try
 			{
-				DeviceInfoController deviceInfoCtrl = new DeviceInfoController(subscription.Device.DeviceAddress);
-				deviceInfoCtrl.GetServiceInformation();
+				using (DeviceInfoController deviceInfoCtrl = new DeviceInfoController(subscription.Device.DeviceAddress))
+					deviceInfoCtrl.GetServiceInformation();
 				isOnline = true;
 			}
 			catch (Exception ex)

@@ -69,8 +69,9 @@ namespace NordeTia
             {
                 try
                 {
-                    DeviceInfoController deviceInfoCtrl = new DeviceInfoController(deviceAddress);
-                    get_device_identification_informationResponse deviceInfoResponse = deviceInfoCtrl.GetDeviceIdentificationInformation();
+                    get_device_identification_informationResponse deviceInfoResponse;
+                    using (DeviceInfoController deviceInfoCtrl = new DeviceInfoController(deviceAddress))
+                        deviceInfoResponse = deviceInfoCtrl.GetDeviceIdentificationInformation();
                     if (deviceInfoResponse.information != null)
                         return deviceInfoResponse.information.unique_information.serial_number;
                 }

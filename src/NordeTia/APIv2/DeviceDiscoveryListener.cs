@@ -105,8 +105,9 @@ namespace NordeTia
             string address = (string)o;
             try
             {
-                DeviceInfoController deviceInfoController = new DeviceInfoController(address);
-                get_device_identification_informationResponse deviceInfoResponse = deviceInfoController.GetDeviceIdentificationInformation();
+                get_device_identification_informationResponse deviceInfoResponse;
+                using (DeviceInfoController deviceInfoController = new DeviceInfoController(address))
+                    deviceInfoResponse = deviceInfoController.GetDeviceIdentificationInformation();
                 if (deviceInfoResponse.information == null)
                 {
                     logger.Info("Device " + address + " gave no identification information");

@@ -7,7 +7,7 @@ using KDDeviceStatusNoEvent;
 using KDDeviceInformation;
 namespace NordeTia
 {
-	public class DeviceInfoController
+	public class DeviceInfoController : IDisposable
 	{
 		  private readonly ILog logger = LogManager.GetLogger(typeof(DeviceInfoController));
 
@@ -23,7 +23,15 @@ namespace NordeTia
 
 		  ~DeviceInfoController()
 		  {
-				logger.Debug("ENTER >>> ~DeviceInfoController()");
+				Dispose();
+		  }
+
+		  /// <summary>
+		  /// Closes the service clients (the callers dispose the controller when they are done with it)
+		  /// </summary>
+		  public void Dispose()
+		  {
+				logger.Debug("ENTER >>> DeviceInfoController::Dispose()");
 				try
 				{
 					 deviceStatusClient.Close();
@@ -36,8 +44,11 @@ namespace NordeTia
 				catch (Exception E)
 				{
 					 logger.Error(E);
+					 deviceStatusClient?.Abort();
+					 deviceInformationClient?.Abort();
 				}
-				logger.Debug("LEAVE <<< ~DeviceInfoController()");
+				GC.SuppressFinalize(this);
+				logger.Debug("LEAVE <<< DeviceInfoController::Dispose()");
 
 		  }
 

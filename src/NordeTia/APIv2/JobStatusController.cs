@@ -11,7 +11,7 @@ using KDJobManagementNoEvent;
 namespace NordeTia
 {
 	 internal 
-	 class JobStatusController
+	 class JobStatusController : IDisposable
 	 {
         private readonly ILog logger = LogManager.GetLogger(typeof(JobStatusController));
 
@@ -33,7 +33,16 @@ namespace NordeTia
 
         ~JobStatusController()
         {
-            logger.Debug("ENTER >>> ~JobStatusController() start---");
+            Dispose();
+        }
+
+        /**
+         * Close the service clients (the callers dispose the controller when they are done with it)
+         * 
+         */
+        public void Dispose()
+        {
+            logger.Debug("ENTER >>> JobStatusController::Dispose() start---");
             try
             {
                 jobManagementClient.Close();
@@ -48,8 +57,12 @@ namespace NordeTia
             catch (Exception e)
             {
                 logger.Error(e);
+                jobManagementClient?.Abort();
+                logInformationClient?.Abort();
+                authenticationAuthorizationClient?.Abort();
             }
-            logger.Debug("LEAVE <<< ~JobStatusController() start---");
+            GC.SuppressFinalize(this);
+            logger.Debug("LEAVE <<< JobStatusController::Dispose() start---");
 
         }
 

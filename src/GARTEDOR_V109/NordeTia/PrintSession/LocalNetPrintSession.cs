@@ -473,6 +473,8 @@ namespace NordeTia.PrintSession
                 timer.Stop();
                 jobCache.Clear();
 
+                deviceInfoController?.Dispose();
+                jobStatusController?.Dispose();
                 deviceInfoController = null;
                 jobStatusController = null;
 

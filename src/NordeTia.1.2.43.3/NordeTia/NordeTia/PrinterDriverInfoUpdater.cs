@@ -442,8 +442,9 @@ namespace NordeTia
         {
             try
             {
-                DeviceInfoController deviceInfoController = new DeviceInfoController(ipAddress);
-                KDDeviceInformation.get_device_identification_informationResponse deviceInfoResponse = deviceInfoController.GetDeviceIdentificationInformation();
+                KDDeviceInformation.get_device_identification_informationResponse deviceInfoResponse;
+                using (DeviceInfoController deviceInfoController = new DeviceInfoController(ipAddress))
+                    deviceInfoResponse = deviceInfoController.GetDeviceIdentificationInformation();
                 if (deviceInfoResponse.information != null)
                 {
                     return deviceInfoResponse.information.unique_information.serial_number;

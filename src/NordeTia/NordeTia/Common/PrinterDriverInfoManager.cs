@@ -831,6 +831,7 @@ namespace NordeTia
                 }
                 finally
                 {
+                    deviceInfoController.Dispose();
                     deviceInfoController = null;
                 }
             }
