@@ -415,7 +415,12 @@ namespace NordeTia.MessageBroker
 			{
 				StopConnectivityChecking();
 				TimeSpan interval = TimeSpan.FromSeconds(intervalSeconds);
-				connectivityTimer = new System.Threading.Timer(s => check(this), null, interval, interval);
+				connectivityTimer = new System.Threading.Timer(s =>
+				{
+					// a check still waiting for the device lets the next ones pass: the checks never overlap
+					if (Monitor.TryEnter(this))
+						try { check(this); } finally { Monitor.Exit(this); }
+				}, null, interval, interval);
 			}
 
 			public void StopConnectivityChecking()
