@@ -101,7 +101,14 @@ namespace NordeTia.Eventing
 
         public void Close()
         {
-            host.Close();
+            if (host == null)
+                return;
+
+            // a faulted host cannot be closed, only aborted
+            if (host.State == CommunicationState.Faulted)
+                host.Abort();
+            else
+                host.Close();
         }
 
         private EndpointAddress CreateEndPoint()
@@ -119,7 +126,7 @@ namespace NordeTia.Eventing
         {
             bool b = false;
 
-            if (host.State == CommunicationState.Opened)
+            if (host != null && host.State == CommunicationState.Opened)
             {
                 b = true;
             }
