@@ -73,6 +73,7 @@ namespace NordeTia.Eventing
 				
 				thread = new Thread(new ThreadStart(eventSink.Run));
 				thread.Start();
+				b = true;
 			}
 			
 			return b;
