@@ -52,6 +52,7 @@ namespace NordeTia.MessageBroker
                 deviceAlertListener.Init(hostAddress, new Guid(deviceAlertGuid), new EventListenerStatusHandler(OnEventListenerStatus));
                 deviceAlertListener.Subscribe(new DeviceAlertEventHandler(OnDeviceAlert));
                 deviceAlertListener.Start();
+                isStarted = true;
                 WaitForEventSink(deviceAlertListener);
                 DeviceAlertEndpoint = deviceAlertListener.GetEventSinkEndPoint().ToString();
 
@@ -61,8 +62,6 @@ namespace NordeTia.MessageBroker
                 jobStatusListener.Start();
                 WaitForEventSink(jobStatusListener);
                 JobStatusEndpoint = jobStatusListener.GetEventSinkEndPoint().ToString();
-
-                isStarted = true;
             }
         }
 
