@@ -110,6 +110,10 @@ namespace NordeTia
 
         public void Stop()
         {
+            // after the stop, the return of the network starts no network part again
+            System.Net.NetworkInformation.NetworkChange.NetworkAvailabilityChanged -= new
+                 System.Net.NetworkInformation.NetworkAvailabilityChangedEventHandler(NetworkAvailabilityChanged);
+
             // stop the pipe message receiver
             GARTEDORPipeMessageReceiverHost.Singleton.Stop();
 
