@@ -207,7 +207,7 @@ namespace NordeTia.ForDebug
 
                     if (gsr.Expires != null)
                     {
-                        return;
+                        continue;
                     }
                 }
                 else
