@@ -161,8 +161,10 @@ namespace NordeTia.ForDebug
             logger.Info("Unsubscribe Job Status to " + MFP_ADDRESS_1);
 
             DeviceDiscoveryListener.GetInstance().Stop();
-            jobStatusEventListener.Stop();
-            deviceAlertlistener.Stop();
+            if (jobStatusEventListener != null)
+                jobStatusEventListener.Stop();
+            if (deviceAlertlistener != null)
+                deviceAlertlistener.Stop();
 
 
             NordeTiaListener.getInstance().Stop();
