@@ -20,7 +20,9 @@ namespace NordeTia
         {
             //To increase the max Thread Count for Threadpool threads, default value on windows is 23 * System Processor Count.
             //This results in a thread limit around 250, which seems to be too small if there are so many transactions running
-            ThreadPool.SetMaxThreads(255, 255);
+            int workerThreads, completionPortThreads;
+            ThreadPool.GetMaxThreads(out workerThreads, out completionPortThreads);
+            ThreadPool.SetMaxThreads(Math.Max(workerThreads, 255), Math.Max(completionPortThreads, 255));
 
             ServiceBase.Run(new WindowsService());
         }
