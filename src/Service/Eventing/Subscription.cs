@@ -103,7 +103,8 @@ namespace NordeTia.Eventing
         }
 
         /// <summary>
-        /// Ends the subscription on the device.
+        /// Ends the subscription on the device. If the device does not answer, the subscription is kept (and its
+        /// registry entry, which the next start of the service ends) as it may still be live on the device.
         /// </summary>
         public void Unsubscribe()
         {
@@ -118,6 +119,7 @@ namespace NordeTia.Eventing
             catch (Exception e)
             {
                 logger.Error("Unsubscribe from " + subscriber.Prefix + " failed : " + e.Message);
+                return;
             }
             subscriber.Identifier = null;
             notifyTo = null;
