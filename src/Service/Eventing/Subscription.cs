@@ -43,7 +43,8 @@ namespace NordeTia.Eventing
         public abstract AbstractWSEventingSubscriptionInfo GetSubscriptonInfo();
 
         /// <summary>
-        /// Subscribes the event sink to the device. A live subscription to the same sink is renewed instead.
+        /// Subscribes the event sink to the device. A live subscription to the same sink is renewed instead;
+        /// one to another sink is ended first.
         /// </summary>
         /// <param name="eventSinkEndPoint">NotifyTo address (the event sink)</param>
         /// <returns>true if the device accepted the subscription</returns>
@@ -65,6 +66,8 @@ namespace NordeTia.Eventing
                     logger.Info("Renew failed, subscribing again : " + e.Message);
                 }
             }
+            else if (subscriber.Identifier != null)
+                Unsubscribe();
 
             try
             {
