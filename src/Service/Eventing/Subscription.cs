@@ -43,7 +43,8 @@ namespace NordeTia.Eventing
         public abstract AbstractWSEventingSubscriptionInfo GetSubscriptonInfo();
 
         /// <summary>
-        /// Subscribes the event sink to the device. A live subscription to the same sink is renewed instead.
+        /// Subscribes the event sink to the device. A live subscription to the same sink is renewed instead;
+        /// one to another sink is ended first.
         /// </summary>
         /// <param name="eventSinkEndPoint">NotifyTo address (the event sink)</param>
         /// <returns>true if the device accepted the subscription</returns>
@@ -65,6 +66,8 @@ namespace NordeTia.Eventing
                     logger.Info("Renew failed, subscribing again : " + e.Message);
                 }
             }
+            else if (subscriber.Identifier != null)
+                Unsubscribe();
 
             try
             {
@@ -103,7 +106,8 @@ namespace NordeTia.Eventing
         }
 
         /// <summary>
-        /// Ends the subscription on the device.
+        /// Ends the subscription on the device. If the device does not answer, the subscription is kept (and its
+        /// registry entry, which the next start of the service ends) as it may still be live on the device.
         /// </summary>
         public void Unsubscribe()
         {
@@ -118,6 +122,7 @@ namespace NordeTia.Eventing
             catch (Exception e)
             {
                 logger.Error("Unsubscribe from " + subscriber.Prefix + " failed : " + e.Message);
+                return;
             }
             subscriber.Identifier = null;
             notifyTo = null;
