@@ -387,10 +387,9 @@ namespace NordeTia
                         // First, remove it from the list               
                         printerDriverInfoList.Remove(pdi.Printer);
 
-                        string DestinationName;
                         // Get the port of the old PrinterDriverInfo
                         PortInfo oldPortInfo = pdi.Printer.Port;
-                        PrinterPortType oldPrinterPortType = PrinterDriverInfoUpdater.GetPrinterPortType(pdi.Printer.PrinterName, out DestinationName);
+                        PrinterPortType oldPrinterPortType = (PrinterPortType)pdi.Printer.Type;
 
                         if (oldPrinterPortType == PrinterPortType.TCP_IP || oldPrinterPortType == PrinterPortType.WSD || oldPrinterPortType == PrinterPortType.IPP_IPPS)
                         {
