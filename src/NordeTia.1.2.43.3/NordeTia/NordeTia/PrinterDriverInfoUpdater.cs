@@ -59,9 +59,9 @@ namespace NordeTia
             }
 
             FileVersionInfo version = FileVersionInfo.GetVersionInfo(statusMonitorExecutable);
-            LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor version : " + version.FileVersion.ToString());
+            LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor version : " + version.FileVersion);
 
-            String[] values = version.FileVersion.Split(new Char[] { ',', '.' });
+            String[] values = (version.FileVersion ?? String.Empty).Split(new Char[] { ',', '.' });
             double firstIndex = 0.0;
 
             try
@@ -156,8 +156,11 @@ namespace NordeTia
                     Dictionary<String, String> installedPrinterRegistryNames = new Dictionary<String, String>();
                     foreach (String printerRegistryKeyName in subNames)
                     {
-                        String printerName = (String)regKey.OpenSubKey(printerRegistryKeyName).GetValue("Name");
-                        installedPrinterRegistryNames.Add(printerRegistryKeyName, printerName);
+                        using (RegistryKey printerKey = regKey.OpenSubKey(printerRegistryKeyName))
+                        {
+                            String printerName = (String)printerKey.GetValue("Name");
+                            installedPrinterRegistryNames.Add(printerRegistryKeyName, printerName);
+                        }
                     }
 
                     return installedPrinterRegistryNames;
@@ -254,12 +257,12 @@ namespace NordeTia
                     if (ipResult != null || hostnameResult != null)
                     {
                         //prioritize the IPAddress first
-                        ipAddress = (ipResult.ToString() == String.Empty) ? (hostnameResult.ToString() == String.Empty ? "" : hostnameResult.ToString()) : ipResult.ToString();
+                        ipAddress = (Convert.ToString(ipResult) == String.Empty) ? (Convert.ToString(hostnameResult) == String.Empty ? "" : hostnameResult.ToString()) : ipResult.ToString();
                     }
 
                     IPAddress ip;
                     bool isIp = IPAddress.TryParse(ipAddress, out ip);
-                    if (!isIp)
+                    if (!isIp && ipAddress != String.Empty)
                     {
                         ipAddress = ResolveHostnameToIpAddress(ipAddress);
                     }
@@ -326,9 +329,18 @@ namespace NordeTia
             String ipAddress = "";
             try
             {
-                foreach (IPAddress ip in Dns.GetHostAddresses(hostname))
+                // An empty host name would resolve to the local machine's addresses; IPv4 first, else a bracketed IPv6 address
+                foreach (IPAddress ip in (hostname == String.Empty ? new IPAddress[0] : Dns.GetHostAddresses(hostname)))
                 {
-                    ipAddress = ip.ToString();
+                    if (ip.AddressFamily == AddressFamily.InterNetwork)
+                    {
+                        ipAddress = ip.ToString();
+                        break;
+                    }
+                    else if (ipAddress == "")
+                    {
+                        ipAddress = "[" + ip.ToString().Split(new char[] { '%' })[0] + "]";
+                    }
                 }
             }
             catch (Exception ex)
