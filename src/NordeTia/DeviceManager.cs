@@ -16,6 +16,7 @@ namespace NordeTia
         private readonly ILog logger;
 
         private static DeviceManager singleton;
+        private static readonly object singletonLock = new object();
         private Dictionary<string, Device> deviceCache;
         private RegistryController registryController;
 
@@ -34,8 +35,11 @@ namespace NordeTia
         {
             get
             {
-                if (singleton == null)
-                    singleton = new DeviceManager();
+                lock (singletonLock)
+                {
+                    if (singleton == null)
+                        singleton = new DeviceManager();
+                }
                 return singleton;
             }
         }

@@ -181,11 +181,13 @@ namespace NordeTia
         /// <returns>True if ip is reachable; false otherwise</returns>
         public bool Ping()
         {
-            Ping ping = new Ping();
-            PingReply pingReply = ping.Send(deviceAddress, 10000);
-            if (pingReply.Status == IPStatus.Success)
-                return true;
-            return false;
+            using (Ping ping = new Ping())
+            {
+                PingReply pingReply = ping.Send(deviceAddress, 10000);
+                if (pingReply.Status == IPStatus.Success)
+                    return true;
+                return false;
+            }
         }
 
         public override void Dispose()

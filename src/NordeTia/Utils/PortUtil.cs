@@ -206,11 +206,13 @@ namespace NordeTia.Common
         /// <returns>Print queue of the printer.</returns>
         public static PrintQueue IsPrinterOffline(string printerName)
         {
-            LocalPrintServer printServer = new LocalPrintServer();
-            PrintQueue printQueue = printServer.GetPrintQueue(printerName);
+            using (LocalPrintServer printServer = new LocalPrintServer())
+            {
+                PrintQueue printQueue = printServer.GetPrintQueue(printerName);
 
-            logger.Info("Printer (" + printerName + ") isOffline: (" + printQueue.IsOffline + ")");
-            return printQueue;
+                logger.Info("Printer (" + printerName + ") isOffline: (" + printQueue.IsOffline + ")");
+                return printQueue;
+            }
         }
     }
 }

@@ -1,15 +1,20 @@
 // Stands in for System.Printing (System.Printing.dll of the .NET Framework), which Mono lacks:
-// only LocalPrintServer.GetPrintQueue and PrintQueue.IsOffline, the members NordeTia calls.
+// only LocalPrintServer.GetPrintQueue and Dispose and PrintQueue.IsOffline, the members NordeTia calls.
 // The queue status comes from the spooler through winspool EnumPrinters (libwin32stub.so under Mono).
 using System.Runtime.InteropServices;
 
 namespace System.Printing
 {
-    public class LocalPrintServer
+    public class LocalPrintServer : IDisposable
     {
         public PrintQueue GetPrintQueue(string printerName)
         {
             return new PrintQueue(printerName);
+        }
+
+        // The spooler is asked at each GetPrintQueue: this print server holds no handle to release.
+        public void Dispose()
+        {
         }
     }
 

@@ -539,6 +539,7 @@ namespace NordeTia
                                 if (address == "" || address == string.Empty)
 								{
 									logger.Info("PrinterDriver (" + driverInfoRegistryStatus.PrinterDriver.PrinterName + ") has empty IP Address. Not adding...!");									
+									driverInfoRegistryStatus.PrinterDriver.Dispose();
 								}
 								else
 								{
