@@ -193,6 +193,35 @@ namespace NordeTia.Tests
         }
 
         [Fact]
+        public void LanguageMonitorMessagesEndWithTheirXml()
+        {
+            BlockingCollection<string> received = new BlockingCollection<string>();
+            AsyncPipeServer lm = new AsyncPipeServer(@"\\.\pipe\nordetia_tests\language_monitor");
+            lm.OnMessageReceived += received.Add;
+            lm.Start();
+            try
+            {
+                LanguageMonitorSender sender = new LanguageMonitorSender(@"\\.\pipe\nordetia_tests\language_monitor");
+                IDENTIFICATION_ENTRY id = Id(UsbPrinter);
+                id.job_name = "http://intranet.example/reports?" + new string('q', 1000); // a long document name
+                Assert.True(sender.SendLmnGartedorJobId(new LMN_GARTEDOR_JOB_ID_ENTRY { identification_information = id, job_reference_id = "7" }));
+                Assert.True(sender.SendLmnGartedorExit(new LMN_GARTEDOR_EXIT_ENTRY { identification_information = id }));
+                Assert.True(sender.SendLmnGartedorDeviceInfo(new LMN_GARTEDOR_DEVICE_INFO_ENTRY { identification_information = id }));
+                Assert.True(sender.SendLmnGartedorDeviceStatus(new LMN_GARTEDOR_DEVICE_STATUS_ENTRY { identification_information = id }));
+                string message;
+                for (int i = 0; i < 4; i++)
+                {
+                    Assert.True(received.TryTake(out message, 10000));
+                    Assert.EndsWith("</language_monitorRequest>", message, StringComparison.Ordinal);
+                }
+            }
+            finally
+            {
+                lm.Stop();
+            }
+        }
+
+        [Fact]
         public void UnreachablePrintClientIsDroppedWithoutEndingTheUsbSession()
         {
             string jobId = Init(UsbPrinter);

@@ -31,7 +31,7 @@ namespace NordeTia
                     XmlSerializer serializer = new XmlSerializer(message.GetType());
                     serializer.Serialize(writer, message);
 
-                    ret = pipeClient.SendMessage(memStrm.GetBuffer());
+                    ret = pipeClient.SendMessage(memStrm.ToArray());
                 }
             }
             catch (Exception e)
@@ -59,7 +59,7 @@ namespace NordeTia
                     XmlSerializer serializer = new XmlSerializer(message.GetType());
                     serializer.Serialize(writer, message);
 
-                    ret = pipeClient.SendMessage(memStrm.GetBuffer());
+                    ret = pipeClient.SendMessage(memStrm.ToArray());
                 }
             }
             catch (Exception e)
@@ -87,7 +87,7 @@ namespace NordeTia
                     XmlSerializer serializer = new XmlSerializer(message.GetType());
                     serializer.Serialize(writer, message);
 
-                    ret = pipeClient.SendMessage(memStrm.GetBuffer());
+                    ret = pipeClient.SendMessage(memStrm.ToArray());
                 }
             }
             catch (Exception e)
@@ -115,7 +115,7 @@ namespace NordeTia
                     XmlSerializer serializer = new XmlSerializer(message.GetType());
                     serializer.Serialize(writer, message);
 
-                    ret = pipeClient.SendMessage(memStrm.GetBuffer());
+                    ret = pipeClient.SendMessage(memStrm.ToArray());
                 }
             }
             catch (Exception e)
