@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
 using System.IO;
 using Microsoft.Win32.SafeHandles;
 using NordeTia.Common;
@@ -114,8 +115,14 @@ namespace NordeTia.PipeLib
 				SECURITY_DESCRIPTOR sd = new SECURITY_DESCRIPTOR();
 				InitializeSecurityDescriptor(ref sd, SECURITY_DESCRIPTOR_REVISION);
 
-				// ACL is set as NULL in order to allow all access to the object.
-				SetSecurityDescriptorDacl(ref sd, true, IntPtr.Zero, false);
+				// The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
+				// administrators and the interactive users (the status monitor in the user's session) only.
+				RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
+				byte[] aclBytes = new byte[acl.BinaryLength];
+				acl.GetBinaryForm(aclBytes, 0);
+				IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
+				Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+				SetSecurityDescriptorDacl(ref sd, true, dacl, false);
 
 				SECURITY_ATTRIBUTES sa = new SECURITY_ATTRIBUTES();
 				sa.bInheritHandle = false;
@@ -136,6 +143,7 @@ namespace NordeTia.PipeLib
 				serverThreadSynchronizer.Set();
 				int errorCode = Marshal.GetLastWin32Error();
 				Marshal.FreeHGlobal(sa.lpSecurityDescriptor);
+				Marshal.FreeHGlobal(dacl);
 
 				if (clientPipeHandle.IsInvalid)
 				{

@@ -290,7 +290,7 @@ static int get_listener(const char *path)
 	strcpy(dir, path);
 	*strrchr(dir, '/') = '\0';
 	if (mkdir(dir, 01777) == 0)
-		chmod(dir, 01777); /* pipes are made with a NULL DACL: every user may connect */
+		chmod(dir, 01777); /* the pipes' DACLs let the interactive users connect: here every user */
 
 	struct sockaddr_un sa;
 	int fd = make_sockaddr(path, &sa);
@@ -605,7 +605,7 @@ EXPORT HANDLE CreateFile(const char *name, DWORD desiredAccess, DWORD shareMode,
 	return h;
 }
 
-/* Security descriptors: the pipes are open to every user anyway. */
+/* Security descriptors are not kept: the pipes' DACLs let the interactive users in, and here every user is one. */
 EXPORT BOOL InitializeSecurityDescriptor(void *securityDescriptor, DWORD revision)
 {
 	set_error(ERROR_SUCCESS);

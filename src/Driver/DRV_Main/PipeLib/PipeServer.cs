@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
 using Microsoft.Win32.SafeHandles;
 using System.Diagnostics;
 using NordeTia.Common;
@@ -71,7 +72,14 @@ namespace PipeLib
                 // SECURITY_DESCRIPTOR, SECURITY_ATTRIBUTES - to set proper security for pipe
                 SECURITY_DESCRIPTOR SD = default(SECURITY_DESCRIPTOR);
                 InteropMethods.InitializeSecurityDescriptor(ref SD, SECURITY_DESCRIPTOR_REVISION);
-                InteropMethods.SetSecurityDescriptorDacl(ref SD, true, IntPtr.Zero, false);
+                // The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
+                // administrators and the interactive users (the status monitor in the user's session) only.
+                RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
+                byte[] aclBytes = new byte[acl.BinaryLength];
+                acl.GetBinaryForm(aclBytes, 0);
+                IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
+                Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+                InteropMethods.SetSecurityDescriptorDacl(ref SD, true, dacl, false);
                 SECURITY_ATTRIBUTES ssa = default(SECURITY_ATTRIBUTES);
                 ssa.bInheritHandle = false;
                 ssa.lpSecurityDescriptor = MarshalVariablesUtil.AllocMemory(Marshal.SizeOf(SD));
@@ -93,6 +101,7 @@ namespace PipeLib
                 // be able to connect to this pipe while we are waiting on the above line for a connection
 
                 uint errorCode = InteropMethods.GetLastError();
+                Marshal.FreeHGlobal(dacl);
                 if (clientPipeHandle.IsInvalid)
                 {
                     logger.Info("clientPipeHandle is Invalid : " + errorCode);
