@@ -101,6 +101,7 @@ namespace PipeLib
                 // be able to connect to this pipe while we are waiting on the above line for a connection
 
                 uint errorCode = InteropMethods.GetLastError();
+                Marshal.FreeHGlobal(ssa.lpSecurityDescriptor);
                 Marshal.FreeHGlobal(dacl);
                 if (clientPipeHandle.IsInvalid)
                 {
