@@ -89,7 +89,7 @@ namespace NordeTia.PipeLib
 			errorCode = 0;
 			try
 			{
-				pipeHandle = CreateFile(pipeName, GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, FILE_FLAG_OVERLAPPED, IntPtr.Zero);
+				pipeHandle = CreateFile(pipeName, GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero);
 
 				if ((pipeHandle != null) && (pipeHandle.IsInvalid))
 				{

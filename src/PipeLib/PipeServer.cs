@@ -12,7 +12,7 @@ using log4net;
 namespace NordeTia.PipeLib
 {
 	/// <summary>
-	/// Implements a message-based multi-client overlapping named pipe server.
+	/// Implements a message-based multi-client named pipe server.
 	/// This class raises an event each time a client has finished sending its data.
 	/// Multiple clients can be connected to the same server concurrently.
 	/// All data received over one connection is joined into a single message.
@@ -132,7 +132,7 @@ namespace NordeTia.PipeLib
 
 				SafeFileHandle clientPipeHandle = CreateNamedPipe(
 					pipeName,
-					PIPE_ACCESS_INBOUND | FILE_FLAG_OVERLAPPED,
+					PIPE_ACCESS_INBOUND,
 					PIPE_TYPE_MESSAGE | PIPE_READMODE_MESSAGE | PIPE_WAIT,
 					255,
 					0,
@@ -195,7 +195,7 @@ namespace NordeTia.PipeLib
 		private void ProcessClient(object pipeHandleObj)
 		{
 			SafeFileHandle clientPipeHandle = (SafeFileHandle)pipeHandleObj;
-			FileStream BadgeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, true);
+			FileStream BadgeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, false);
 
 			byte[] buffer = new byte[BUFFER_SIZE];
 			UTF8Encoding utf8Encoding = new UTF8Encoding();

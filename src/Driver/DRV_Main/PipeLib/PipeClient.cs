@@ -65,7 +65,7 @@ namespace PipeLib
                                     FILE_SHARE_NONE,
                                     IntPtr.Zero,
                                     OPEN_EXISTING,
-                                    FILE_FLAG_OVERLAPPED,
+                                    0,
                                     IntPtr.Zero);
 
                 if ((null != pipeHandle) && (true == pipeHandle.IsInvalid))

@@ -90,7 +90,7 @@ namespace PipeLib
                 SafeFileHandle clientPipeHandle = 
                         InteropMethods.CreateNamedPipe(
                                      pipeName,
-                                     PIPE_ACCESS_INBOUND | FILE_FLAG_OVERLAPPED,
+                                     PIPE_ACCESS_INBOUND,
                                      PIPE_TYPE_MESSAGE | PIPE_READMODE_MESSAGE | PIPE_WAIT,
                                      PIPE_UNLIMITED_INSTANCES,
                                      DEFAULT_TIMEOUT,
@@ -147,7 +147,7 @@ namespace PipeLib
             logger.Debug("[IN] PipeServer::ProcessClient");
             SafeFileHandle pipeHandle = (SafeFileHandle)pipeHandleObj;
             FileStream pipeStream = new FileStream(pipeHandle, FileAccess.Read,
-                                                    (int)MAX_BUFFER_SIZE, true /* async */);
+                                                    (int)MAX_BUFFER_SIZE, false);
             byte[] buffer = new byte[MAX_BUFFER_SIZE];
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
             int bytesRead = 0;
