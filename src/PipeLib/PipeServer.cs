@@ -140,8 +140,8 @@ namespace NordeTia.PipeLib
 					0,
 					ref sa);
 
-				serverThreadSynchronizer.Set();
 				int errorCode = Marshal.GetLastWin32Error();
+				serverThreadSynchronizer.Set();
 				Marshal.FreeHGlobal(sa.lpSecurityDescriptor);
 				Marshal.FreeHGlobal(dacl);
 
@@ -199,6 +199,8 @@ namespace NordeTia.PipeLib
 
 			byte[] buffer = new byte[BUFFER_SIZE];
 			UTF8Encoding utf8Encoding = new UTF8Encoding();
+			Decoder utf8Decoder = utf8Encoding.GetDecoder(); // keeps a character split between two reads
+			char[] chars = new char[utf8Encoding.GetMaxCharCount(BUFFER_SIZE)];
 
 			int bytesRead = 0;
 			string message = "";
@@ -212,7 +214,7 @@ namespace NordeTia.PipeLib
 					if (bytesRead == 0)
 						break;
 
-					message += utf8Encoding.GetString(buffer, 0, bytesRead);
+					message += new string(chars, 0, utf8Decoder.GetChars(buffer, 0, bytesRead, chars, 0));
 				} // while (!stopPipeServer) {
 
 				MessageReceived(message);
@@ -253,8 +255,9 @@ namespace NordeTia.PipeLib
 			logger.Debug(message);
 			logger.Debug("========================================");
 
-			if (OnMessageReceived != null)
-				OnMessageReceived(message);
+			MessageReceivedEventHandler handler = OnMessageReceived;
+			if (handler != null)
+				handler(message);
 
 		} // private void MessageReceived(string message) {
 

@@ -150,6 +150,8 @@ namespace PipeLib
                                                     (int)MAX_BUFFER_SIZE, false);
             byte[] buffer = new byte[MAX_BUFFER_SIZE];
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
+            Decoder decoder = encoding.GetDecoder(); // keeps a character split between two reads
+            char[] chars = new char[encoding.GetMaxCharCount((int)MAX_BUFFER_SIZE)];
             int bytesRead = 0;
             string messageStr = String.Empty;
 
@@ -166,14 +168,14 @@ namespace PipeLib
                             break;
                         }
 
-                        messageStr += encoding.GetString(buffer, 0, bytesRead);
+                        messageStr += new string(chars, 0, decoder.GetChars(buffer, 0, bytesRead, chars, 0));
                         logger.Debug("Read message size : " + bytesRead);
                     }
                 }
                 catch (Exception e)
                 {
                     logger.Error("Exception occurred while reading pipe client. Exception : " + e.Message);
-                    return;
+                    break;
                 }
 
                 MessageReceived(messageStr);
