@@ -22,6 +22,7 @@ namespace NordeTia.MessageBroker
             set
             {
                 this.pipeName = value;
+                this.pipeSender = new AutoClosingPipeSender(value);
             }
         }
 

@@ -40,6 +40,7 @@ namespace NordeTia
         public void Stop()
         {
 	        logger.Info("[NordeTiaPipe Server]Stop!");
+            m_PipeServer.OnMessageReceived -= OnMessageReceived;
             m_PipeServer.Stop();
         }
 
