@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
 using System.IO;
 using Microsoft.Win32.SafeHandles;
 using NordeTia.Common;
@@ -11,7 +12,7 @@ using log4net;
 namespace NordeTia.PipeLib
 {
 	/// <summary>
-	/// Implements a message-based multi-client overlapping named pipe server.
+	/// Implements a message-based multi-client named pipe server.
 	/// This class raises an event each time a client has finished sending its data.
 	/// Multiple clients can be connected to the same server concurrently.
 	/// All data received over one connection is joined into a single message.
@@ -114,8 +115,14 @@ namespace NordeTia.PipeLib
 				SECURITY_DESCRIPTOR sd = new SECURITY_DESCRIPTOR();
 				InitializeSecurityDescriptor(ref sd, SECURITY_DESCRIPTOR_REVISION);
 
-				// ACL is set as NULL in order to allow all access to the object.
-				SetSecurityDescriptorDacl(ref sd, true, IntPtr.Zero, false);
+				// The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
+				// administrators and the interactive users (the status monitor in the user's session) only.
+				RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
+				byte[] aclBytes = new byte[acl.BinaryLength];
+				acl.GetBinaryForm(aclBytes, 0);
+				IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
+				Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+				SetSecurityDescriptorDacl(ref sd, true, dacl, false);
 
 				SECURITY_ATTRIBUTES sa = new SECURITY_ATTRIBUTES();
 				sa.bInheritHandle = false;
@@ -125,7 +132,7 @@ namespace NordeTia.PipeLib
 
 				SafeFileHandle clientPipeHandle = CreateNamedPipe(
 					pipeName,
-					PIPE_ACCESS_INBOUND | FILE_FLAG_OVERLAPPED,
+					PIPE_ACCESS_INBOUND,
 					PIPE_TYPE_MESSAGE | PIPE_READMODE_MESSAGE | PIPE_WAIT,
 					255,
 					0,
@@ -133,9 +140,10 @@ namespace NordeTia.PipeLib
 					0,
 					ref sa);
 
-				serverThreadSynchronizer.Set();
 				int errorCode = Marshal.GetLastWin32Error();
+				serverThreadSynchronizer.Set();
 				Marshal.FreeHGlobal(sa.lpSecurityDescriptor);
+				Marshal.FreeHGlobal(dacl);
 
 				if (clientPipeHandle.IsInvalid)
 				{
@@ -187,10 +195,12 @@ namespace NordeTia.PipeLib
 		private void ProcessClient(object pipeHandleObj)
 		{
 			SafeFileHandle clientPipeHandle = (SafeFileHandle)pipeHandleObj;
-			FileStream BadgeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, true);
+			FileStream BadgeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, false);
 
 			byte[] buffer = new byte[BUFFER_SIZE];
 			UTF8Encoding utf8Encoding = new UTF8Encoding();
+			Decoder utf8Decoder = utf8Encoding.GetDecoder(); // keeps a character split between two reads
+			char[] chars = new char[utf8Encoding.GetMaxCharCount(BUFFER_SIZE)];
 
 			int bytesRead = 0;
 			string message = "";
@@ -204,7 +214,7 @@ namespace NordeTia.PipeLib
 					if (bytesRead == 0)
 						break;
 
-					message += utf8Encoding.GetString(buffer, 0, bytesRead);
+					message += new string(chars, 0, utf8Decoder.GetChars(buffer, 0, bytesRead, chars, 0));
 				} // while (!stopPipeServer) {
 
 				MessageReceived(message);
@@ -245,8 +255,9 @@ namespace NordeTia.PipeLib
 			logger.Debug(message);
 			logger.Debug("========================================");
 
-			if (OnMessageReceived != null)
-				OnMessageReceived(message);
+			MessageReceivedEventHandler handler = OnMessageReceived;
+			if (handler != null)
+				handler(message);
 
 		} // private void MessageReceived(string message) {
 

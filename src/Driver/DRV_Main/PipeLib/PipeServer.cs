@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
 using Microsoft.Win32.SafeHandles;
 using System.Diagnostics;
 using NordeTia.Common;
@@ -71,7 +72,14 @@ namespace PipeLib
                 // SECURITY_DESCRIPTOR, SECURITY_ATTRIBUTES - to set proper security for pipe
                 SECURITY_DESCRIPTOR SD = default(SECURITY_DESCRIPTOR);
                 InteropMethods.InitializeSecurityDescriptor(ref SD, SECURITY_DESCRIPTOR_REVISION);
-                InteropMethods.SetSecurityDescriptorDacl(ref SD, true, IntPtr.Zero, false);
+                // The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
+                // administrators and the interactive users (the status monitor in the user's session) only.
+                RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
+                byte[] aclBytes = new byte[acl.BinaryLength];
+                acl.GetBinaryForm(aclBytes, 0);
+                IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
+                Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+                InteropMethods.SetSecurityDescriptorDacl(ref SD, true, dacl, false);
                 SECURITY_ATTRIBUTES ssa = default(SECURITY_ATTRIBUTES);
                 ssa.bInheritHandle = false;
                 ssa.lpSecurityDescriptor = MarshalVariablesUtil.AllocMemory(Marshal.SizeOf(SD));
@@ -82,7 +90,7 @@ namespace PipeLib
                 SafeFileHandle clientPipeHandle = 
                         InteropMethods.CreateNamedPipe(
                                      pipeName,
-                                     PIPE_ACCESS_INBOUND | FILE_FLAG_OVERLAPPED,
+                                     PIPE_ACCESS_INBOUND,
                                      PIPE_TYPE_MESSAGE | PIPE_READMODE_MESSAGE | PIPE_WAIT,
                                      PIPE_UNLIMITED_INSTANCES,
                                      DEFAULT_TIMEOUT,
@@ -93,6 +101,8 @@ namespace PipeLib
                 // be able to connect to this pipe while we are waiting on the above line for a connection
 
                 uint errorCode = InteropMethods.GetLastError();
+                Marshal.FreeHGlobal(ssa.lpSecurityDescriptor);
+                Marshal.FreeHGlobal(dacl);
                 if (clientPipeHandle.IsInvalid)
                 {
                     logger.Info("clientPipeHandle is Invalid : " + errorCode);
@@ -137,9 +147,11 @@ namespace PipeLib
             logger.Debug("[IN] PipeServer::ProcessClient");
             SafeFileHandle pipeHandle = (SafeFileHandle)pipeHandleObj;
             FileStream pipeStream = new FileStream(pipeHandle, FileAccess.Read,
-                                                    (int)MAX_BUFFER_SIZE, true /* async */);
+                                                    (int)MAX_BUFFER_SIZE, false);
             byte[] buffer = new byte[MAX_BUFFER_SIZE];
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
+            Decoder decoder = encoding.GetDecoder(); // keeps a character split between two reads
+            char[] chars = new char[encoding.GetMaxCharCount((int)MAX_BUFFER_SIZE)];
             int bytesRead = 0;
             string messageStr = String.Empty;
 
@@ -156,14 +168,14 @@ namespace PipeLib
                             break;
                         }
 
-                        messageStr += encoding.GetString(buffer, 0, bytesRead);
+                        messageStr += new string(chars, 0, decoder.GetChars(buffer, 0, bytesRead, chars, 0));
                         logger.Debug("Read message size : " + bytesRead);
                     }
                 }
                 catch (Exception e)
                 {
                     logger.Error("Exception occurred while reading pipe client. Exception : " + e.Message);
-                    return;
+                    break;
                 }
 
                 MessageReceived(messageStr);
