@@ -347,7 +347,8 @@ namespace NordeTia.PrintSession
                 }
 
                 //このジョブの終了を確認
-                if (request.job_status_informationEvent.information.job_status.status == "COMPLETED" &&
+                if (request.job_status_informationEvent.information.job_status != null &&
+                    request.job_status_informationEvent.information.job_status.status == "COMPLETED" &&
                      request.job_status_informationEvent.information.identification_information != null &&
                     jobCache.TryGetValue(request.job_status_informationEvent.information.identification_information.job_reference_id, out jobInfo))
                 {
@@ -360,7 +361,8 @@ namespace NordeTia.PrintSession
                 string completeInformation = null;
                 int printedPages = 0;
                 bool printedPagesSpecified = false;
-                string jobReferenceId = request.job_status_informationEvent.information.identification_information.job_reference_id;
+                string jobReferenceId = request.job_status_informationEvent.information.identification_information != null ?
+                    request.job_status_informationEvent.information.identification_information.job_reference_id : null;
 
                 if (request.job_status_informationEvent.information.job_status != null)
                 {
@@ -379,7 +381,7 @@ namespace NordeTia.PrintSession
                 }
                 else
                 {
-                    if (request.job_status_informationEvent.information.identification_information.job_reference_id == null)
+                    if (jobReferenceId == null)
                     {
                         return;
                     }

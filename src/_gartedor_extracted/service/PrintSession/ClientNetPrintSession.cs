@@ -224,7 +224,8 @@ namespace NordeTia.PrintSession
 
                     // Check our JobInfo object to see if it has a valid MonitoringPrintJobStatus.
                     // On Outsourcing devices this will result in a pass through the if statement.
-                    if (o.job_status_informationEvent.information.job_status.status == "COMPLETED" && 
+                    if (o.job_status_informationEvent.information.job_status != null &&
+                        o.job_status_informationEvent.information.job_status.status == "COMPLETED" && 
                         (o.job_status_informationEvent.information.identification_information != null))
                     {
                         cNPSLogger.Info("Job [" + J.JobReferenceID + "] 'complete_information' = " + 
@@ -276,7 +277,7 @@ namespace NordeTia.PrintSession
 
                     // If the current state is PRINTING, and the COMPLETED status is received at the same time,
                     // the COMPLETED status have to be saved and delayed until the last page is sent to printer.
-                    if ((o.job_status_informationEvent.information.job_status.status == "COMPLETED") && (isDontBreak == false))
+                    if ((printJobStatus == "COMPLETED") && (isDontBreak == false))
                     {
                         cNPSLogger.Warn("JobStatus COMPLETED is received but still no printed pages");
 
