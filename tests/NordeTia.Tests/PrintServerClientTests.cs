@@ -173,6 +173,35 @@ namespace NordeTia.Tests
         }
 
         [Fact]
+        public void CompletedStatusBeforeThePrintedPagesReachesTheClientStatusMonitorAfterThem()
+        {
+            const string printer = "Tests Shared Network 2";
+            new PrintClientProxy(host).gartedor_lnm_init(new GARTEDOR_LNM_INIT_ENTRY { identification_information = Id(printer, "") },
+                new PrintClientInitData { ServerIPAddress = host, JobRefID = "net-job-2", PrinterPortType = 2 });
+            ClientPrintSession session = WaitUntil(() => ClientPrintSessionManager.Singleton.GetClientPrintSession(printer), s => s != null);
+            Action<string, KDJobManagement.OPTIONAL_INFORMATION_STATUS_ENTRY> jobStatus = (status, optional) => session.NetJobStatus(new KDJobManagement.job_status_informationEvent1(
+                new KDJobManagement.job_status_informationEvent { information = new KDJobManagement.JOB_STATUS_INFORMATION_EVENT_ENTRY {
+                    identification_information = new KDJobManagement.IDENTIFICATION_INFORMATION_ENTRY { job_reference_id = "net-job-2", job_name = "Report" },
+                    job_status = new KDJobManagement.JOB_STATUS_ENTRY { status = status }, optional_information = optional } }));
+            try
+            {
+                WaitSm("gartedor_smn_device_info", printer);
+                jobStatus("COMPLETED", null);
+                jobStatus("PRINTING", new KDJobManagement.OPTIONAL_INFORMATION_STATUS_ENTRY());
+                jobStatus("PRINTING", new KDJobManagement.OPTIONAL_INFORMATION_STATUS_ENTRY { printed_pages = 2, printed_pagesSpecified = true });
+                WaitSm("smn_gartedor_job_status_event", "net-job-2", "<status>COMPLETED</status>");
+                WaitSm("smn_gartedor_job_status_event", "net-job-2", "<printed_pages>2</printed_pages>");
+                string[] log = File.ReadAllText(f.SmLog).Substring((int)smLogStart).Split('\n');
+                Assert.True(Array.FindIndex(log, l => l.Contains("<printed_pages>2</printed_pages>")) < Array.FindIndex(log, l => l.Contains("<status>COMPLETED</status>")));
+            }
+            finally
+            {
+                StatusMonitor(printer, "exit");
+                WaitUntil(() => ClientPrintSessionManager.Singleton.GetClientPrintSession(printer), s => s == null);
+            }
+        }
+
+        [Fact]
         public void UnreachablePrintClientStillLetsTheJobStartAndItsFirstEventEndsTheSession()
         {
             const string printer = "Tests Shared USB 3";

@@ -322,6 +322,7 @@ namespace NordeTia.PrintSession
                                 if (jobCache.TryGetValue(o.job_status_informationEvent.information.identification_information.job_reference_id, out ji))
                                 {
                                     if ((o.job_status_informationEvent.information.optional_information != null) &&
+                                        o.job_status_informationEvent.information.optional_information.printed_pagesSpecified &&
                                         (o.job_status_informationEvent.information.optional_information.printed_pages >= 0))
                                     {
                                         cNPSLogger.Info("Job " + ji.JobReferenceID + ", has already sent printed pages");
