@@ -504,7 +504,7 @@ namespace NordeTia
                             tonerAL.Add(temp);
                         }
                     }
-                    if (tonerAL.Count >= 0)
+                    if (tonerAL.Count > 0)
                     {
                         outputData.information.consumable_unit_information = (NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY[])tonerAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY));
                     }
@@ -558,7 +558,6 @@ namespace NordeTia
                         {
                             temp.name = deviceConstitutionResponse.information.input_information[i].name;
                         }
-                        temp.name = deviceConstitutionResponse.information.input_information[i].name;
                         temp.absolute_name = deviceConstitutionResponse.information.input_information[i].absolute_name;
                         temp.media_size = deviceConstitutionResponse.information.input_information[i].media_size;
                         temp.media_type = deviceConstitutionResponse.information.input_information[i].media_type;
