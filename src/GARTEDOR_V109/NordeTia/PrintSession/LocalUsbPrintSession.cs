@@ -298,7 +298,10 @@ namespace NordeTia.PrintSession
                                 printedPagesSpecified);
                         try
                         {
-                            printLocalProxy.NotifyJobStatusInfo(smn_gartedor_job_status_event_entry);
+                            if (HasPrintLocal())
+                            {
+                                printLocalProxy.NotifyJobStatusInfo(smn_gartedor_job_status_event_entry);
+                            }
                         }
                         catch (GARTEDOR_StatusMonitorCommunicationException e)
                         {
@@ -546,7 +549,7 @@ namespace NordeTia.PrintSession
                             printClientProxy.ClientConnectionStatus(printerDriver.PrinterName,
                                 "-1");
                         }
-                        catch (GARTEDOR_StatusMonitorCommunicationException e2)
+                        catch (GARTEDOR_PrintClientCommunicationException e2)
                         {
                             // Print Client is down so just remove it for now.
                             // No need to send the connection status to the 
