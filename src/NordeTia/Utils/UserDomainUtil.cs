@@ -101,6 +101,11 @@ namespace NordeTia.Utils
                 log4net.ILog log = log4net.LogManager.GetLogger(typeof(UserDomainUtil));
                 log.Info(message);
             }
+            else
+            {
+                CloseHandle(pi.hProcess);
+                CloseHandle(pi.hThread);
+            }
             return ret;
         }
 
@@ -158,6 +163,7 @@ namespace NordeTia.Utils
                 log4net.ILog log = log4net.LogManager.GetLogger(typeof(UserDomainUtil));
                 log.Info(message);
             }
+            p.Dispose();
 
             // We'll Close this token after it is used.
             return primaryToken;
@@ -204,6 +210,7 @@ namespace NordeTia.Utils
                     {
                         processId = explorerProcesses[i].Id;
                     }
+                    explorerProcesses[i].Dispose();
                 }
                 message = String.Format("LaunchProcess() - processId = {0}, Current session ID = {1} [PIDs = {2}]",
                 processId, sessionID, debug);
@@ -291,6 +298,7 @@ namespace NordeTia.Utils
                     {
                         processId = explorerProcesses[i].Id;
                     }
+                    explorerProcesses[i].Dispose();
                 }
                 string message = String.Format("GetSID() - processId = {0}, Current session ID = {1} [PIDs = {2}]",
                 processId, sessionID, debug);

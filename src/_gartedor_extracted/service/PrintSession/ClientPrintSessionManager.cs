@@ -90,7 +90,7 @@ namespace NordeTia.PrintSession
                 }
                 catch (Exception e)
                 {
-                    cPSMLogger.Debug(e);
+                    cPSMLogger.Error(e);
                     return null;
                 }
             }
