@@ -157,6 +157,8 @@ namespace NordeTia
 
 
 
+        private void GartedorSmnDeviceInfo(KDInterProcess.GARTEDOR_SMN_DEVICE_INFO_ENTRY request)
+        {
                 isGartedorSmnDeviceInfoCalled = true;
                                 KDInterProcess.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY gartedorJobStatusEntry = null;
                                 while (gartedorJobStatusQueue.Count > 0)
@@ -166,6 +168,7 @@ namespace NordeTia
                                     {
                                         logger.Error("NetworkMonitoringSession::GartedorSmnDeviceInfo() :: Failed to connect to status monitor.");
                                         Destroy();
+                                        return;
                                     }
                                 }
 
@@ -177,8 +180,10 @@ namespace NordeTia
                                     {
                                         logger.Error("NetworkMonitoringSession::GartedorSmnDeviceInfo() :: Failed to connect to status monitor.");
                                         Destroy();
+                                        return;
                                     }
                                 }
+        }
 
 
         private void GartedorSmnExit(KDInterProcess.GARTEDOR_SMN_EXIT_ENTRY request)
@@ -248,10 +253,15 @@ namespace NordeTia
             }
         }
 
+        public override void SendJobStatusMessage(KDJobManagement.job_status_informationEvent1 request)
+        {
                     gartedorJobStatusQueue.Enqueue(entry);
+        }
 
 
 
+        public override void Destroy()
+        {
                 Subscription subscribe = SubscriptionManager.GetInstance().GetSubscription(messageID);
                 if (subscribe != null)
                 {
@@ -267,6 +277,7 @@ namespace NordeTia
                 isDestroy = true;
                 languageMonitorSender = null;
                 statusMonitorSender = null;
+        }
 
     }
 }
