@@ -56,7 +56,8 @@ namespace NordeTia
             JobInfo jobInfo;
             int tmpPages = 0;
 
-            if (this.listJobInfo.TryGetValue(request.identification_information.job_reference_id, out jobInfo))
+            if ((request.identification_information.job_reference_id != null)
+               && (this.listJobInfo.TryGetValue(request.identification_information.job_reference_id, out jobInfo)))
             {
                 tmpPages = jobInfo.TotalPage;
             }
@@ -179,6 +180,7 @@ namespace NordeTia
                 {
                     logger.Error("USBMonitoringSession::GartedorSmnDeviceInfo() :: Failed to connect to status monitor.");
                     Destroy();
+                    return;
                 }
             }
             KDInterProcess.SMN_GARTEDOR_PAGE_ENTRY gartedorLnmPage = null;
@@ -190,6 +192,7 @@ namespace NordeTia
                 {
                     logger.Error("USBMonitoringSession::GartedorSmnDeviceInfo() :: Failed to connect to status monitor.");
                     Destroy();
+                    return;
                 }
             }
 
@@ -206,7 +209,7 @@ namespace NordeTia
 
             JobInfo jobInfo;
             String strJobName = "";
-            if ((request.information.job_status.status == "COMPLETED")
+            if ((request.information.job_status != null) && (request.information.job_status.status == "COMPLETED")
                  && (request.identification_information != null))
             {
                 if (this.listJobInfo.TryGetValue(request.identification_information.job_reference_id, out jobInfo))

@@ -67,7 +67,6 @@ namespace NordeTia
 	        if( !(Common.InteropMethods.OpenProcessToken( process , (int)Common.TOKEN_ACCESS.TOKEN_QUERY, ref hToken )))
 	        {
 		        logger.Debug( "MonitoringSessionManager::GetUserSID() :: Fail to open process token.");
-		        Common.InteropMethods.CloseHandle(process);
                 return "";
 	        }
 	        
@@ -78,6 +77,7 @@ namespace NordeTia
             {
                 logger.Debug("MonitoringSessionManager::GetUserSID() :: Fail to open process token. ErrorCode = " + Common.InteropMethods.GetLastError());
                 Marshal.FreeHGlobal(pUserToken);
+                Common.InteropMethods.CloseHandle(hToken);
 		        return "";
             }
 
@@ -88,6 +88,7 @@ namespace NordeTia
             sid = Marshal.PtrToStringAuto(pSIDTemp);
             Common.InteropMethods.LocalFree(pSIDTemp);
             Marshal.FreeHGlobal(pUserToken);
+            Common.InteropMethods.CloseHandle(hToken);
             logger.Debug("LEAVE <<< " + "MonitoringSessionManager::GetUserSID()");
             return sid;
         }
