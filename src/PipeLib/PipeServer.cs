@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
-using System.Security.AccessControl;
 using System.IO;
 using Microsoft.Win32.SafeHandles;
 using NordeTia.Common;
@@ -115,13 +114,8 @@ namespace NordeTia.PipeLib
 				SECURITY_DESCRIPTOR sd = new SECURITY_DESCRIPTOR();
 				InitializeSecurityDescriptor(ref sd, SECURITY_DESCRIPTOR_REVISION);
 
-				// The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
-				// administrators and the interactive users (the status monitor in the user's session) only.
-				RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
-				byte[] aclBytes = new byte[acl.BinaryLength];
-				acl.GetBinaryForm(aclBytes, 0);
-				IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
-				Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+				// The ACL allows the pipe to SYSTEM, the administrators and the interactive users only.
+				IntPtr dacl = MarshalVariablesUtil.AllocPipeDacl();
 				SetSecurityDescriptorDacl(ref sd, true, dacl, false);
 
 				SECURITY_ATTRIBUTES sa = new SECURITY_ATTRIBUTES();

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
 using Microsoft.Win32.SafeHandles;
 
 namespace NordeTia.Common
@@ -51,6 +52,21 @@ namespace NordeTia.Common
         public static IntPtr AllocMemory(int size)
         {
             return Marshal.AllocHGlobal(size);
+        }
+
+        /// <summary>
+        /// The ACL of the pipe servers, allocated with AllocMemory (freed by the caller): the pipe is allowed to SYSTEM
+        /// (this service, the language monitor in the spooler), the administrators and the interactive users (the
+        /// status monitor in the user's session) only.
+        /// </summary>
+        public static IntPtr AllocPipeDacl()
+        {
+            RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
+            byte[] aclBytes = new byte[acl.BinaryLength];
+            acl.GetBinaryForm(aclBytes, 0);
+            IntPtr dacl = AllocMemory(aclBytes.Length);
+            Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+            return dacl;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
-using System.Security.AccessControl;
 using Microsoft.Win32.SafeHandles;
 using System.Diagnostics;
 using NordeTia.Common;
@@ -72,13 +71,8 @@ namespace PipeLib
                 // SECURITY_DESCRIPTOR, SECURITY_ATTRIBUTES - to set proper security for pipe
                 SECURITY_DESCRIPTOR SD = default(SECURITY_DESCRIPTOR);
                 InteropMethods.InitializeSecurityDescriptor(ref SD, SECURITY_DESCRIPTOR_REVISION);
-                // The ACL allows the pipe to SYSTEM (this service, the language monitor in the spooler), the
-                // administrators and the interactive users (the status monitor in the user's session) only.
-                RawAcl acl = new RawSecurityDescriptor("D:(A;;GA;;;SY)(A;;GA;;;BA)(A;;GRGW;;;IU)").DiscretionaryAcl;
-                byte[] aclBytes = new byte[acl.BinaryLength];
-                acl.GetBinaryForm(aclBytes, 0);
-                IntPtr dacl = Marshal.AllocHGlobal(aclBytes.Length);
-                Marshal.Copy(aclBytes, 0, dacl, aclBytes.Length);
+                // The ACL allows the pipe to SYSTEM, the administrators and the interactive users only.
+                IntPtr dacl = MarshalVariablesUtil.AllocPipeDacl();
                 InteropMethods.SetSecurityDescriptorDacl(ref SD, true, dacl, false);
                 SECURITY_ATTRIBUTES ssa = default(SECURITY_ATTRIBUTES);
                 ssa.bInheritHandle = false;
