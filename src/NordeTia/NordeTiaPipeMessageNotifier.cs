@@ -8,8 +8,3 @@ namespace NordeTia
 
     public delegate void NordeTiaPipeMessageNotifier(string xmlMessage);
 }
-
-namespace PipeLib
-{
-    public delegate void MessageReceivedEventHandler(string message);
-}

@@ -1,0 +1,4 @@
+namespace PipeLib
+{
+    public delegate void MessageReceivedEventHandler(string message);
+}
