@@ -189,7 +189,7 @@ namespace NordeTia.PipeLib
 		private void ProcessClient(object pipeHandleObj)
 		{
 			SafeFileHandle clientPipeHandle = (SafeFileHandle)pipeHandleObj;
-			FileStream BadgeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, false);
+			FileStream pipeStream = new FileStream(clientPipeHandle, FileAccess.Read, BUFFER_SIZE, false);
 
 			byte[] buffer = new byte[BUFFER_SIZE];
 			UTF8Encoding utf8Encoding = new UTF8Encoding();
@@ -203,7 +203,7 @@ namespace NordeTia.PipeLib
 			{
 				while (!stopPipeServer)
 				{
-					bytesRead = BadgeStream.Read(buffer, 0, BUFFER_SIZE);
+					bytesRead = pipeStream.Read(buffer, 0, BUFFER_SIZE);
 
 					if (bytesRead == 0)
 						break;
@@ -230,10 +230,10 @@ namespace NordeTia.PipeLib
 				clientPipeHandle = null;
 			} // if (clientPipeHandle != null) {
 
-			if (BadgeStream != null)
+			if (pipeStream != null)
 			{
-				BadgeStream.Close();
-				BadgeStream = null;
+				pipeStream.Close();
+				pipeStream = null;
 			}
 		} // private void ProcessClient(object pipeHandleObj) {
 

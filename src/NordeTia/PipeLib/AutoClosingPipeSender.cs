@@ -137,7 +137,7 @@ namespace NordeTia.PipeLib
 		/// <seealso cref="UTF8Encoding"/>
 		public bool SendMessage(byte[] byteMessage)
 		{
-			FileStream BadgeStream = null;
+			FileStream pipeStream = null;
 			SafeFileHandle pipeHandle = GetPipeHandle();
 
 			try
@@ -156,16 +156,16 @@ namespace NordeTia.PipeLib
 					logger.Debug("Sending message to pipe " + pipeName);
 					logger.Debug(Encoding.UTF8.GetString(byteMessage));
 
-					BadgeStream = new FileStream(pipeHandle, FileAccess.Write, BUFFER_SIZE, false);
-					BadgeStream.Write(byteMessage, 0, byteMessage.Length);
-					BadgeStream.Flush();
+					pipeStream = new FileStream(pipeHandle, FileAccess.Write, BUFFER_SIZE, false);
+					pipeStream.Write(byteMessage, 0, byteMessage.Length);
+					pipeStream.Flush();
 
 					pipeHandle.Close();
 					pipeHandle = null;
 
-					BadgeStream.Dispose();
-					BadgeStream.Close();
-					BadgeStream = null;
+					pipeStream.Dispose();
+					pipeStream.Close();
+					pipeStream = null;
 
 					logger.Debug("Message sent!");
 					logger.Debug("========================================");
@@ -188,11 +188,11 @@ namespace NordeTia.PipeLib
 					pipeHandle = null;
 				} // if (pipeHandle != null) {
 
-				if (BadgeStream != null)
+				if (pipeStream != null)
 				{
-					BadgeStream.Dispose();
-					BadgeStream.Close();
-					BadgeStream = null;
+					pipeStream.Dispose();
+					pipeStream.Close();
+					pipeStream = null;
 				}
 
 				return false;
