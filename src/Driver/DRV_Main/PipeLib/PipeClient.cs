@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using Microsoft.Win32.SafeHandles;
 using System.Diagnostics;
 using NordeTia.Common;
+using NordeTia.PipeLib;
 
 namespace PipeLib
 {
@@ -34,7 +35,7 @@ namespace PipeLib
             int retryCount = 1;
             int maxRetryCount = 10;
             int sleepMilliSeconds = 500; // 0.5 seconds
-            while (errorCode == 231 /*All pipe instances are busy.*/ || errorCode == 2 /*The system cannot find the file specified.*/)
+            while (errorCode == (uint)Win32ErrorCode.ERROR_PIPE_BUSY || errorCode == 2 /*The system cannot find the file specified.*/)
             {
                 if (retryCount > maxRetryCount)
                 {
