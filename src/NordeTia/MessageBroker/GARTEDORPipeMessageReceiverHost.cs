@@ -7,7 +7,6 @@ using NordeTia.PipeLib;
 using NordeTia.PrintSession;
 using NordeTia.MessageBroker.XSDContractData;
 using log4net;
-using KDInterProcess = NordeTia.MessageBroker.XSDContractData;
 
 namespace NordeTia.MessageBroker
 {
@@ -216,14 +215,14 @@ namespace NordeTia.MessageBroker
             logger.Debug("ENTER >>> " + "MonitoringSessionManager::SendZeroReferenceID()");
 
 	        MemoryStream ns = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(XMLmessage));
-            XmlSerializer sr = new XmlSerializer(typeof(KDInterProcess.nordetiaRequest));
-            KDInterProcess.nordetiaRequest request = (KDInterProcess.nordetiaRequest)sr.Deserialize(CreateSafeReader(ns));
+            XmlSerializer sr = new XmlSerializer(typeof(nordetiaRequest));
+            nordetiaRequest request = (nordetiaRequest)sr.Deserialize(CreateSafeReader(ns));
 
            if (request.gartedor_lnm_init != null)
             {               
 		        string sJobStatusFilterID = Common.CommonUtil.GetJobStatusFilterID();
 		
-                KDInterProcess.LMN_GARTEDOR_JOB_ID_ENTRY lmnGartedorJobId = XMLMapperForSenders.XMLMapGartedorLnmInitEntry(request.gartedor_lnm_init.identification_information,
+                LMN_GARTEDOR_JOB_ID_ENTRY lmnGartedorJobId = XMLMapperForSenders.XMLMapGartedorLnmInitEntry(request.gartedor_lnm_init.identification_information,
                                                                                                             "0",
                                                                                                             sJobStatusFilterID);	
                 if (languageMonitorSender.SendLmnGartedorJobId(lmnGartedorJobId))
