@@ -27,7 +27,7 @@ namespace NordeTia.MessageBroker
             NetTcpBinding binding = new NetTcpBinding();
             binding.Security.Mode = System.ServiceModel.SecurityMode.None;
             
-            this.uri = "net.tcp://" + _clientAddress + ":" + 9246.ToString() + "/ws/nordetia/printclient";
+            this.uri = "net.tcp://" + _clientAddress + ":9246/ws/nordetia/printclient";
 
             endpoint = new ServiceEndpoint(ContractDescription.GetContract(typeof(IPrintClientMessaging)),
                 binding, new EndpointAddress(this.uri));

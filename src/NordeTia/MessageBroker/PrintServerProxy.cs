@@ -24,7 +24,7 @@ namespace NordeTia.MessageBroker
             NetTcpBinding binding = new NetTcpBinding();
             binding.Security.Mode = System.ServiceModel.SecurityMode.None;
             
-            this.uri = "net.tcp://" + serverAddress + ":" + 9245.ToString() + "/ws/nordetia/printserver";
+            this.uri = "net.tcp://" + serverAddress + ":9245/ws/nordetia/printserver";
             
             endpoint = new ServiceEndpoint(ContractDescription.GetContract(typeof(IPrintServerMessaging)),
                 binding, new EndpointAddress(this.uri));                                    
