@@ -22,7 +22,7 @@ namespace NordeTia.MessageBroker
 			pcMsgingLogger = LogManager.GetLogger(typeof(PrintClientMessaging));
 		}
 
-		#region KDClientEvents implementation
+		#region IPrintClientMessaging implementation
 
 		public void gartedor_lnm_init(GARTEDOR_LNM_INIT_ENTRY o, PrintClientInitData clientData)
 		{

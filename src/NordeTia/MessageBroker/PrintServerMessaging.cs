@@ -18,7 +18,7 @@ namespace NordeTia.MessageBroker
 			psMsgingLogger = LogManager.GetLogger(typeof(PrintServerMessaging));
 		}
 
-		#region KDServerEvents implementation
+		#region IPrintServerMessaging implementation
 
 		public void gartedor_smn_device_info(GARTEDOR_SMN_DEVICE_INFO_ENTRY o, String clientAddress)
 		{

@@ -15,7 +15,7 @@ namespace NordeTia.MessageBroker
             smkdsMsgingLogger = LogManager.GetLogger(typeof(SMToGARTEDORMessaging));
 		}
 
-		#region KDServerEvents implementation
+		#region ISMToGARTEDORMessaging implementation
 
 		public void gartedor_smn_device_info(GARTEDOR_SMN_DEVICE_INFO_ENTRY o)
 		{
