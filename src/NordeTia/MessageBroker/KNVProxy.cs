@@ -67,8 +67,7 @@ namespace NordeTia.MessageBroker
             {
                 knvProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
-                throw knvex;
+                throw new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -95,8 +94,7 @@ namespace NordeTia.MessageBroker
             {
                 knvProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
-                throw knvex;
+                throw new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally

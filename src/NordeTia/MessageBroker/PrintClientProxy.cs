@@ -56,8 +56,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -84,8 +83,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -110,8 +108,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -136,8 +133,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -163,8 +159,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -190,8 +185,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -217,8 +211,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -244,8 +237,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -271,8 +263,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -298,8 +289,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -325,8 +315,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -352,8 +341,7 @@ namespace NordeTia.MessageBroker
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally

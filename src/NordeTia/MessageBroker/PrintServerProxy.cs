@@ -48,8 +48,7 @@ namespace NordeTia.MessageBroker
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -81,8 +80,7 @@ namespace NordeTia.MessageBroker
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -108,8 +106,7 @@ namespace NordeTia.MessageBroker
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
