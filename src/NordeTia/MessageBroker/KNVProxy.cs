@@ -56,12 +56,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IClient>(endpoint);
-                {
-                    clientProxy.Open();
-                    IClient channel = clientProxy.CreateChannel();
-                    channel.NotifyDeviceStatus(deviceStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IClient channel = clientProxy.CreateChannel();
+                channel.NotifyDeviceStatus(deviceStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -83,12 +81,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IClient>(endpoint);
-                {
-                    clientProxy.Open();
-                    IClient channel = clientProxy.CreateChannel();
-                    channel.NotifyServiceStatus(status);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IClient channel = clientProxy.CreateChannel();
+                channel.NotifyServiceStatus(status);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {

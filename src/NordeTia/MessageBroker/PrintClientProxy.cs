@@ -45,12 +45,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_init(o, clientData);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_init(o, clientData);
+                clientProxy.Close();
             }
             catch(Exception ex)
             {
@@ -72,12 +70,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_user_info(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_user_info(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -97,12 +93,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_page(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_page(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -122,12 +116,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_job_sent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_job_sent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -148,12 +140,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_device_info(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_device_info(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -174,12 +164,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_net_device_info(clientNetDeviceInfoData);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_net_device_info(clientNetDeviceInfoData);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -200,12 +188,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_device_alert_event(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_device_alert_event(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -226,12 +212,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_job_status_event(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_job_status_event(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -252,12 +236,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.OnJobStatusInfoEvent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.OnJobStatusInfoEvent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -278,12 +260,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.OnDeviceAlertEvent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.OnDeviceAlertEvent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -304,12 +284,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.ClientConnectionStatus(printerName, connectionStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.ClientConnectionStatus(printerName, connectionStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
@@ -330,12 +308,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.ClientServiceStatus(printerName, serviceStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.ClientServiceStatus(printerName, serviceStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {

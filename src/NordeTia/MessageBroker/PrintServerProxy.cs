@@ -37,12 +37,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();                                        
-                    channel.gartedor_smn_exit(o, clientAddress);                    
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();                                        
+                channel.gartedor_smn_exit(o, clientAddress);                    
+                serverProxy.Close();
             }
             catch(Exception ex)
             {
@@ -69,12 +67,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();                    
-                    channel.gartedor_smn_device_info(o, clientAddress);
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();                    
+                channel.gartedor_smn_device_info(o, clientAddress);
+                serverProxy.Close();
             }
             catch (Exception ex)
             {
@@ -95,12 +91,10 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();
-                    channel.gartedor_smn_cancel_job(o, clientAddress);
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();
+                channel.gartedor_smn_cancel_job(o, clientAddress);
+                serverProxy.Close();
             }
             catch (Exception ex)
             {
