@@ -1,8 +1,8 @@
 namespace NordeTia.MessageBroker.DataLayer
 {
     /// <summary>
-    /// Data handed from a print client message to its dispatcher thread:
-    /// the message and the print client init data that came with it (gartedor_lnm_init only).
+    /// Data handed from a print client message to its handler (PrintClientMessaging.Dispatch):
+    /// the message, and the print client init data where one came with it.
     /// </summary>
     public class PrintClientDispatcherData<T> where T : class
     {
