@@ -27,7 +27,7 @@ namespace NordeTia.MessageBroker
             NetTcpBinding binding = new NetTcpBinding();
             binding.Security.Mode = System.ServiceModel.SecurityMode.None;
             
-            this.uri = "net.tcp://" + _clientAddress + ":" + 9246.ToString() + "/ws/nordetia/printclient";
+            this.uri = "net.tcp://" + _clientAddress + ":9246/ws/nordetia/printclient";
 
             endpoint = new ServiceEndpoint(ContractDescription.GetContract(typeof(IPrintClientMessaging)),
                 binding, new EndpointAddress(this.uri));
@@ -45,19 +45,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_init(o, clientData);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_init(o, clientData);
+                clientProxy.Close();
             }
             catch(Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -73,19 +70,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_user_info(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_user_info(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -99,19 +93,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_page(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_page(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -125,19 +116,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_job_sent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_job_sent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -152,19 +140,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_device_info(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_device_info(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -179,19 +164,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_net_device_info(clientNetDeviceInfoData);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_net_device_info(clientNetDeviceInfoData);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -206,19 +188,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_device_alert_event(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_device_alert_event(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -233,19 +212,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.gartedor_lnm_job_status_event(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.gartedor_lnm_job_status_event(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -260,19 +236,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.OnJobStatusInfoEvent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.OnJobStatusInfoEvent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -287,19 +260,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.OnDeviceAlertEvent(o);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.OnDeviceAlertEvent(o);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -314,19 +284,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.ClientConnectionStatus(printerName, connectionStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.ClientConnectionStatus(printerName, connectionStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -341,19 +308,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IPrintClientMessaging>(endpoint);
-                {
-                    clientProxy.Open();
-                    IPrintClientMessaging channel = clientProxy.CreateChannel();
-                    channel.ClientServiceStatus(printerName, serviceStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IPrintClientMessaging channel = clientProxy.CreateChannel();
+                channel.ClientServiceStatus(printerName, serviceStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 pcProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_PrintClientCommunicationException cpmex = new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintClientCommunicationException("Failed to connect to print client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally

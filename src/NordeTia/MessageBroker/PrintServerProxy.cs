@@ -24,7 +24,7 @@ namespace NordeTia.MessageBroker
             NetTcpBinding binding = new NetTcpBinding();
             binding.Security.Mode = System.ServiceModel.SecurityMode.None;
             
-            this.uri = "net.tcp://" + serverAddress + ":" + 9245.ToString() + "/ws/nordetia/printserver";
+            this.uri = "net.tcp://" + serverAddress + ":9245/ws/nordetia/printserver";
             
             endpoint = new ServiceEndpoint(ContractDescription.GetContract(typeof(IPrintServerMessaging)),
                 binding, new EndpointAddress(this.uri));                                    
@@ -37,19 +37,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();                                        
-                    channel.gartedor_smn_exit(o, clientAddress);                    
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();                                        
+                channel.gartedor_smn_exit(o, clientAddress);                    
+                serverProxy.Close();
             }
             catch(Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -70,19 +67,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();                    
-                    channel.gartedor_smn_device_info(o, clientAddress);
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();                    
+                channel.gartedor_smn_device_info(o, clientAddress);
+                serverProxy.Close();
             }
             catch (Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -97,19 +91,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 serverProxy = new ChannelFactory<IPrintServerMessaging>(endpoint);
-                {
-                    serverProxy.Open();
-                    IPrintServerMessaging channel = serverProxy.CreateChannel();
-                    channel.gartedor_smn_cancel_job(o, clientAddress);
-                    serverProxy.Close();
-                }
+                serverProxy.Open();
+                IPrintServerMessaging channel = serverProxy.CreateChannel();
+                channel.gartedor_smn_cancel_job(o, clientAddress);
+                serverProxy.Close();
             }
             catch (Exception ex)
             {
                 psProxyLogger.Error(ex.GetType());
                 serverProxy.Abort();
-                GARTEDOR_PrintServerCommunicationException cpmex = new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
-                throw cpmex;
+                throw new GARTEDOR_PrintServerCommunicationException("Failed to connect to print server (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally

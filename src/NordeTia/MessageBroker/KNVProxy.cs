@@ -56,19 +56,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IClient>(endpoint);
-                {
-                    clientProxy.Open();
-                    IClient channel = clientProxy.CreateChannel();
-                    channel.NotifyDeviceStatus(deviceStatus);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IClient channel = clientProxy.CreateChannel();
+                channel.NotifyDeviceStatus(deviceStatus);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 knvProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
-                throw knvex;
+                throw new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
@@ -84,19 +81,16 @@ namespace NordeTia.MessageBroker
             try
             {
                 clientProxy = new ChannelFactory<IClient>(endpoint);
-                {
-                    clientProxy.Open();
-                    IClient channel = clientProxy.CreateChannel();
-                    channel.NotifyServiceStatus(status);
-                    clientProxy.Close();
-                }
+                clientProxy.Open();
+                IClient channel = clientProxy.CreateChannel();
+                channel.NotifyServiceStatus(status);
+                clientProxy.Close();
             }
             catch (Exception ex)
             {
                 knvProxyLogger.Error(ex.GetType());
                 clientProxy.Abort();
-                GARTEDOR_KNVCommunicationException knvex = new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
-                throw knvex;
+                throw new GARTEDOR_KNVCommunicationException("Failed to connect to KNV client (" + this.uri + "). Exception = " + ex.ToString());
             }
 
             finally
