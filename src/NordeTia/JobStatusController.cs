@@ -10,8 +10,7 @@ using KDJobManagementNoEvent;
 
 namespace NordeTia
 {
-	 internal 
-	 class JobStatusController : IDisposable
+	 internal class JobStatusController : IDisposable
 	 {
         private readonly ILog logger = LogManager.GetLogger(typeof(JobStatusController));
 
