@@ -64,7 +64,7 @@ namespace NordeTia
             logger.Info("IPAddress: (" + deviceAddress + ")");
             logger.Info("PrinterName: (" + printerName + ")");
 
-            PrintQueue _printQueue = PortUtil.IsPrinterOffline(printerName);
+            PrintQueue _printQueue = PortUtil.GetPrintQueue(printerName);
             if (!_printQueue.IsOffline)
             {
                 try

@@ -142,7 +142,7 @@ namespace NordeTia
 
                     // check port status first before subscribing
                     string printerName = deviceObject.PrinterName;
-                    PrintQueue _printQueue = PortUtil.IsPrinterOffline(printerName);
+                    PrintQueue _printQueue = PortUtil.GetPrintQueue(printerName);
                     if (_printQueue.IsOffline == false)
                     {
                         System.ServiceModel.EndpointAddress eventSinkEndPoint = JobStatusListener.GetInstance().GetEventSinkEndPoint();

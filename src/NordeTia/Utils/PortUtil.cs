@@ -204,7 +204,7 @@ namespace NordeTia.Common
         /// </summary>
         /// <param name="printerName">Name of the printer</param>
         /// <returns>Print queue of the printer.</returns>
-        public static PrintQueue IsPrinterOffline(string printerName)
+        public static PrintQueue GetPrintQueue(string printerName)
         {
             using (LocalPrintServer printServer = new LocalPrintServer())
             {
