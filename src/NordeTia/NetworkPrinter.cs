@@ -135,7 +135,7 @@ namespace NordeTia
                     logger.Info("Print Job Status subscription expired or previous subscription failed! Resubscribing....");
 
                     JobStatusSubscriptionInfo subInfo = (JobStatusSubscriptionInfo)subscription.GetSubscriptonInfo();
-                    ((AbstractWSEventingSubscriptionInfo)subInfo).Expires = "";
+                    subInfo.Expires = "";
                     subInfo.Print = true;
                     subInfo.Store = true;
                     subInfo.PrintedPages = true;

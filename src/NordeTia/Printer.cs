@@ -95,11 +95,11 @@ namespace NordeTia
 			{
 				throw new ArgumentNullException("plainText");
 			}
-			if (key == null || (int)key.Length == 0)
+			if (key == null || key.Length == 0)
 			{
 				throw new ArgumentNullException("Key");
 			}
-			if (iV == null || (int)iV.Length == 0)
+			if (iV == null || iV.Length == 0)
 			{
 				throw new ArgumentNullException("Key");
 			}
@@ -128,15 +128,15 @@ namespace NordeTia
 		{
 			byte[] key = this.aes.Key;
 			byte[] iV = this.aes.IV;
-			if (cipherText == null || (int)cipherText.Length == 0)
+			if (cipherText == null || cipherText.Length == 0)
 			{
 				throw new ArgumentNullException("cipherText");
 			}
-			if (key == null || (int)key.Length == 0)
+			if (key == null || key.Length == 0)
 			{
 				throw new ArgumentNullException("Key");
 			}
-			if (iV == null || (int)iV.Length == 0)
+			if (iV == null || iV.Length == 0)
 			{
 				throw new ArgumentNullException("Key");
 			}
