@@ -229,7 +229,7 @@ namespace NordeTia
 
             if (ipAddress == "?")
             {
-                ipAddress = hostname; ;
+                ipAddress = hostname;
             }
 
             LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("ResolveHostnameToIpAddress() :: Resolved IP Address = " + ipAddress);

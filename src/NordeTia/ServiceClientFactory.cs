@@ -19,7 +19,6 @@ namespace NordeTia
             encoding.MessageVersion = MessageVersion.Soap12WSAddressingAugust2004;
             encoding.WriteEncoding = Encoding.UTF8;
             encoding.MaxReadPoolSize = Int32.MaxValue;
-            encoding.MaxReadPoolSize = Int32.MaxValue;
             encoding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
             encoding.ReaderQuotas.MaxDepth = Int32.MaxValue;
             encoding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;            
