@@ -721,13 +721,13 @@ namespace NordeTia
 		private bool IsPrinterDriverSupported(string printerRegistryKeyName)
         {
 			bool bSupported = false;
-			string statusMonitorDLLFullPath = "";
+			string statusMonitorFileName = "";
 			bool bStatusMonitorSupport = false;
 			//Check driver supported
-			bSupported=PrinterDriverInfoUpdater.IsPrinterDriverNordeTiaSupported(printerRegistryKeyName, out statusMonitorDLLFullPath);
+			bSupported=PrinterDriverInfoUpdater.IsPrinterDriverNordeTiaSupported(printerRegistryKeyName, out statusMonitorFileName);
 			
 			//Check status monitor supported
-			bStatusMonitorSupport=bSupported && PrinterDriverInfoUpdater.IsStatusMonitorNordeTiaSupported(statusMonitorDLLFullPath);
+			bStatusMonitorSupport=bSupported && PrinterDriverInfoUpdater.IsStatusMonitorNordeTiaSupported(statusMonitorFileName);
 
 			return (bSupported && bStatusMonitorSupport);
 		}

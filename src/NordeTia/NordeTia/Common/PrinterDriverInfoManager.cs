@@ -139,15 +139,15 @@ namespace NordeTia
         /// </summary>
         bool IsPrinterDriverSupported(string printerRegistryKeyName)
         {
-            string portName;
+            string statusMonitorFileName;
 
             // Check if the PrinterDriver DLL has the support
-            bool printerDriverSupported = PrinterDriverInfoUpdater.IsPrinterDriverNordeTiaSupported(printerRegistryKeyName, out portName);
+            bool printerDriverSupported = PrinterDriverInfoUpdater.IsPrinterDriverNordeTiaSupported(printerRegistryKeyName, out statusMonitorFileName);
 
             // If the PrinterDriver DLL has the support, additionally check whether the StatusMonitor DLL has the support
             if (printerDriverSupported)
             {
-                return PrinterDriverInfoUpdater.IsStatusMonitorNordeTiaSupported(portName);
+                return PrinterDriverInfoUpdater.IsStatusMonitorNordeTiaSupported(statusMonitorFileName);
             }
 
             return false;            
