@@ -62,7 +62,7 @@ namespace NordeTia
             LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor version : " + version.FileVersion);
 
             String[] values = (version.FileVersion ?? String.Empty).Split(new Char[] { ',', '.' });
-            double firstIndex = 0.0;
+            double majorVersion = 0.0;
 
             try
             {
@@ -70,7 +70,7 @@ namespace NordeTia
                 {
                     if (str != String.Empty)
                     {
-                        firstIndex = (values.Length > 0 ? (values[0] != "" ? Convert.ToDouble(str.Trim()) : 0.0) : 0.0);
+                        majorVersion = (values.Length > 0 ? (values[0] != "" ? Convert.ToDouble(str.Trim()) : 0.0) : 0.0);
                         break;
                     }
                 }
@@ -82,7 +82,7 @@ namespace NordeTia
                 return false;
             }
 
-            if (firstIndex >= 5)
+            if (majorVersion >= 5)
             {
                 LogManager.GetLogger(typeof(PrinterDriverInfoUpdater)).Info("StatusMonitor version supports NordeTia");
                 return true;
