@@ -135,14 +135,14 @@ namespace NordeTia
                     logger.Info("Print Job Status subscription expired or previous subscription failed! Resubscribing....");
 
                     JobStatusSubscriptionInfo subInfo = (JobStatusSubscriptionInfo)subscription.GetSubscriptonInfo();
-                    ((AbstractWSEventingSubscriptionInfo)subInfo).Expires = "";
+                    subInfo.Expires = "";
                     subInfo.Print = true;
                     subInfo.Store = true;
                     subInfo.PrintedPages = true;
 
                     // check port status first before subscribing
                     string printerName = deviceObject.PrinterName;
-                    PrintQueue _printQueue = PortUtil.IsPrinterOffline(printerName);
+                    PrintQueue _printQueue = PortUtil.GetPrintQueue(printerName);
                     if (_printQueue.IsOffline == false)
                     {
                         System.ServiceModel.EndpointAddress eventSinkEndPoint = JobStatusListener.GetInstance().GetEventSinkEndPoint();
