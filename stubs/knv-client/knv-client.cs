@@ -4,7 +4,7 @@
 // each callback (NotifyDeviceStatus, NotifyServiceStatus) as XML.
 // Build (the contract is NordeTia's own source):
 //   mcs -out:knv-client.exe -r:System.ServiceModel -r:System.Runtime.Serialization stubs/knv-client/knv-client.cs \
-//       src/NordeTia/INordeTia.cs src/NordeTia/IClient.cs src/JalrovikAddressBookSetting/NordeTia/Data.cs
+//       src/PelriLio/INordeTia.cs src/PelriLio/IClient.cs src/JalrovikAddressBookSetting/NordeTia/Data.cs
 // Usage: mono knv-client.exe SERVICE DEVICE [NOTIFYTO]
 //   SERVICE  address NordeTia hosts its interface on (its host name), DEVICE  the printer's address,
 //   NOTIFYTO where the callbacks go (default net.tcp://127.0.0.1:9248/knvclient).
