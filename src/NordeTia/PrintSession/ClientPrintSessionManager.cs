@@ -64,16 +64,15 @@ namespace NordeTia.PrintSession
                     }
                     else
                     {
-                        // PrinterPortType Values
-                        // USB = 1, NET = 2, LPR = 3, LPRS = 4, NONE = 0 
-
                         ClientPrintSession session;
-                        if (clientData.PrinterPortType == 1)
+                        if (clientData.PrinterPortType == (int)NordeTia.Common.PrinterPortType.USB)
                         {
                             session = new ClientUsbPrintSession(_printerDriverName, clientData.ServerIPAddress);
                             cPSMLogger.Debug("Created a client usb print session (" + _printerDriverName + ")");
                         }
-                        else if ((clientData.PrinterPortType == 2) || (clientData.PrinterPortType == 3) || (clientData.PrinterPortType == 4)) // 2, 3, 4
+                        else if ((clientData.PrinterPortType == (int)NordeTia.Common.PrinterPortType.TCP_IP)
+                            || (clientData.PrinterPortType == (int)NordeTia.Common.PrinterPortType.WSD)
+                            || (clientData.PrinterPortType == (int)NordeTia.Common.PrinterPortType.IPP_IPPS))
                         {
                             session = new ClientNetPrintSession(_printerDriverName, clientData.ServerIPAddress);
                             cPSMLogger.Debug("Created a client network print session (" + _printerDriverName + ")");
