@@ -139,7 +139,7 @@ namespace NordeTia.Utils
                 // Convert the impersonation token into Primary token
                 //
                 bool ret = DuplicateTokenEx(token,
-                    (uint)11,
+                    TOKEN_ASSIGN_PRIMARY | TOKEN_DUPLICATE | TOKEN_QUERY,
                     ref sa,
                     (int)SECURITY_IMPERSONATION_LEVEL.SecurityIdentification,
                     (int)TOKEN_TYPE.TokenPrimary,
@@ -313,7 +313,7 @@ namespace NordeTia.Utils
                 // Was able to Generate the Primary Token
                 if (primaryToken != IntPtr.Zero)
                 {
-                    UInt32 tokenInformationLength = (UInt32)0;
+                    UInt32 tokenInformationLength = 0;
                     GetTokenInformation(primaryToken, TOKEN_INFORMATION_CLASS.TokenUser, IntPtr.Zero, tokenInformationLength, ref tokenInformationLength);
 
                     IntPtr tokenInformation = Marshal.AllocHGlobal((int)tokenInformationLength);
