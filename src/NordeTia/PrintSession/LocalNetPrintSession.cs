@@ -7,7 +7,6 @@ using NordeTia.MessageBroker.Exceptions;
 using NordeTia.MessageBroker.WCFContractData;
 using NordeTia.MessageBroker.XSDContractData;
 using log4net;
-using KDInterProcess = NordeTia.MessageBroker.XSDContractData;
 
 namespace NordeTia.PrintSession
 {
@@ -59,7 +58,7 @@ namespace NordeTia.PrintSession
             logger.Info("LEAVE <<< NetworkMonitoringSession::ListenConnectivity() [" + printerName + "]");
         }
 
-        public override void JobPageRead(KDInterProcess.GARTEDOR_LNM_PAGE_ENTRY request)
+        public override void JobPageRead(GARTEDOR_LNM_PAGE_ENTRY request)
         {
             logger.Info("ENTER >>> NetworkMonitoringSession::GartedorLnmPage() [" + printerName + "]");
             
@@ -75,7 +74,7 @@ namespace NordeTia.PrintSession
             logger.Info("LEAVE <<< NetworkMonitoringSession::GartedorLnmPage() [" + printerName + "]");
         }
 
-        public override void SetJobUserInfo(KDInterProcess.GARTEDOR_LNM_USER_INFO_ENTRY entry)
+        public override void SetJobUserInfo(GARTEDOR_LNM_USER_INFO_ENTRY entry)
         {
             logger.Info("ENTER >>> NetworkMonitoringSession::GartedorLnmUserInfo() [" + printerName + "]");
 
@@ -118,7 +117,7 @@ namespace NordeTia.PrintSession
             logger.Info("LEAVE <<< NetworkMonitoringSession::GartedorLnmUserInfo() [" + printerName + "]");
         }
 
-        public override void CancelJob(KDInterProcess.GARTEDOR_SMN_CANCEL_JOB_ENTRY request, bool isSMMessage, String clientAddress)
+        public override void CancelJob(GARTEDOR_SMN_CANCEL_JOB_ENTRY request, bool isSMMessage, String clientAddress)
         {
             logger.Info("ENTER >>> NetworkMonitoringSession::GartedorSmnCancelJob() [" + printerName + "]");
 
@@ -208,7 +207,7 @@ namespace NordeTia.PrintSession
             logger.Info("==<< GetDeviceInfo");
         }
 
-        public override void SetNetDeviceInfo(KDInterProcess.IDENTIFICATION_ENTRY idEntry)
+        public override void SetNetDeviceInfo(IDENTIFICATION_ENTRY idEntry)
         {
             logger.Info("ENTER >>> NetworkMonitoringSession::GartedorSmnDeviceInfo() [" + printerName + "]");
             
@@ -218,13 +217,13 @@ namespace NordeTia.PrintSession
                 KDDeviceInformation.get_device_constitution_informationResponse resp2 = deviceInfoController.GetDeviceConstitutionInformation();
                 if (resp1.result == resp2.result && resp1.result == "SUCCESS")
                 {
-                    KDInterProcess.SMN_GARTEDOR_DEVICE_INFO_ENTRY entry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(idEntry, resp1, resp2);
+                    SMN_GARTEDOR_DEVICE_INFO_ENTRY entry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(idEntry, resp1, resp2);
                     if (SendSmnDeviceInfo(entry))
                     {
                         KDDeviceStatusNoEvent.get_alert_informationResponse resp3 = deviceInfoController.GetAlertInformation();
                         if (resp3.result == "SUCCESS")
                         {
-                            KDInterProcess.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(idEntry, resp3.information);
+                            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(idEntry, resp3.information);
 
                             if (SendSmnDeviceAlertEvent(alertEntry))
                             {
@@ -264,7 +263,7 @@ namespace NordeTia.PrintSession
             logger.Info("LEAVE <<< NetworkMonitoringSession::GartedorSmnDeviceInfo() [" + printerName + "]");
         }
 
-        public override void AlertRefresh(KDInterProcess.GARTEDOR_SMN_ALERT_REFRESH_ENTRY request)
+        public override void AlertRefresh(GARTEDOR_SMN_ALERT_REFRESH_ENTRY request)
         {
             logger.Info("ENTER >>> NetworkMonitoringSession::GartedorSmnAlertRefresh() [" + printerName + "]");
 
@@ -273,7 +272,7 @@ namespace NordeTia.PrintSession
                 KDDeviceStatusNoEvent.get_alert_informationResponse resp = deviceInfoController.GetAlertInformation();
                 if (resp.result == "SUCCESS")
                 {
-                    KDInterProcess.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(request.identification_information, resp.information);
+                    SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(request.identification_information, resp.information);
                     if (!SendSmnDeviceAlertEvent(entry))
                     {
                         logger.Error("NetworkMonitoringSession::GartedorSmnAlertRefresh() :: Failed to connect to status monitor.");
@@ -297,11 +296,11 @@ namespace NordeTia.PrintSession
         private void SendDisconnectionStatusToStatusMonitor()
         {
             logger.Info("ENTER >>> SendDisconnectionStatusToStatusMonitor() [" + printerName + "]");
-            KDInterProcess.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = null;
-            KDInterProcess.IDENTIFICATION_ENTRY identificationEntry = new KDInterProcess.IDENTIFICATION_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = null;
+            IDENTIFICATION_ENTRY identificationEntry = new IDENTIFICATION_ENTRY();
             identificationEntry.printer_name = printerName;
-            KDInterProcess.ALERT_INFORMATION_ENTRY[] alertInfoEntries = new KDInterProcess.ALERT_INFORMATION_ENTRY[1];
-            alertInfoEntries[0] = new KDInterProcess.ALERT_INFORMATION_ENTRY();
+            ALERT_INFORMATION_ENTRY[] alertInfoEntries = new ALERT_INFORMATION_ENTRY[1];
+            alertInfoEntries[0] = new ALERT_INFORMATION_ENTRY();
             alertInfoEntries[0].priority = 0;
             alertInfoEntries[0].prioritySpecified = true;
             alertInfoEntries[0].type = "ERROR";
@@ -356,7 +355,7 @@ namespace NordeTia.PrintSession
                 }
 
                 DebugLogJobList();
-                KDInterProcess.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY entry = null;
+                SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY entry = null;
                 string status = null;
                 string completeInformation = null;
                 int printedPages = 0;
@@ -407,10 +406,10 @@ namespace NordeTia.PrintSession
                     KDDeviceInformation.get_device_identification_informationResponse getDeviceIdentificationInformationResponse = deviceInfoController.GetDeviceIdentificationInformation();
                     KDDeviceInformation.get_device_constitution_informationResponse getDeviceConstitutionInformationResponse = deviceInfoController.GetDeviceConstitutionInformation();
 
-                    KDInterProcess.IDENTIFICATION_ENTRY identificationEntry = new KDInterProcess.IDENTIFICATION_ENTRY();
+                    IDENTIFICATION_ENTRY identificationEntry = new IDENTIFICATION_ENTRY();
                     identificationEntry.printer_name = printerName;
 
-                    KDInterProcess.SMN_GARTEDOR_DEVICE_INFO_ENTRY devInfoEntry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(identificationEntry, getDeviceIdentificationInformationResponse, getDeviceConstitutionInformationResponse);
+                    SMN_GARTEDOR_DEVICE_INFO_ENTRY devInfoEntry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(identificationEntry, getDeviceIdentificationInformationResponse, getDeviceConstitutionInformationResponse);
                     if (!SendSmnDeviceInfo(devInfoEntry))
                     {
                         Dispose();
@@ -423,7 +422,7 @@ namespace NordeTia.PrintSession
 
                     //GetStatus
                     KDDeviceStatusNoEvent.get_alert_informationResponse getAlertInformationResponse = deviceInfoController.GetAlertInformation();
-                    KDInterProcess.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY devAlertEventEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(identificationEntry, getAlertInformationResponse.information);
+                    SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY devAlertEventEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(identificationEntry, getAlertInformationResponse.information);
                     if (!SendSmnDeviceAlertEvent(devAlertEventEntry))
                     {
                         Dispose();
@@ -450,8 +449,8 @@ namespace NordeTia.PrintSession
             lock (this)
             {
                 logger.Info("ENTER >>> NetworkMonitoringSession::SendDeviceAlertMessage() [" + printerName + "]");
-                KDInterProcess.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = null;
-                KDInterProcess.IDENTIFICATION_ENTRY identificationEntry = new KDInterProcess.IDENTIFICATION_ENTRY();
+                SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY entry = null;
+                IDENTIFICATION_ENTRY identificationEntry = new IDENTIFICATION_ENTRY();
                 ForwardNetDeviceAlert(request);
 
                 identificationEntry.printer_name = printerName;
@@ -506,7 +505,7 @@ namespace NordeTia.PrintSession
                     logger.Info("[" + (++i) + "]" + "Unfinished job reference id  : " + jobInfo.JobReferenceID);
                     try
                     {
-                        KDInterProcess.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY entry = null;
+                        SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY entry = null;
                         KDLogInformationNoEvent.search_job_log_by_reference_idResponse resp = jobStatusController.SearchJobLogByReferenceID(jobInfo.JobReferenceID, jobInfo.JobNumber);
                         string jobName = "";
                         string completeInformation = "LOST";
