@@ -29,7 +29,7 @@ namespace NordeTia
             };
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.GARTEDOR_SMN_EXIT_ENTRY XMLMapGartedorSnmExitEntry(NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry)
+        public static NordeTia.MessageBroker.XSDContractData.GARTEDOR_SMN_EXIT_ENTRY XMLMapGartedorSmnExitEntry(NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry)
         {
             return new NordeTia.MessageBroker.XSDContractData.GARTEDOR_SMN_EXIT_ENTRY
             {

@@ -137,7 +137,7 @@ namespace NordeTia.Tests
 
             // the print server forgets the client (here also known by the address the job came from):
             // nobody follows the job any more, the language monitor closes the print session
-            new PrintServerProxy(host).gartedor_smn_exit(XMLMapperForSenders.XMLMapGartedorSnmExitEntry(Id(printer, job)), PrintClient);
+            new PrintServerProxy(host).gartedor_smn_exit(XMLMapperForSenders.XMLMapGartedorSmnExitEntry(Id(printer, job)), PrintClient);
             WaitLm(r => r.lmn_gartedor_exit != null && r.lmn_gartedor_exit.identification_information.printer_name == printer);
             Assert.Null(WaitUntil(() => LocalPrintSessionManager.Singleton.GetLocalPrintSession(printer), s => s == null));
         }

@@ -166,7 +166,7 @@ namespace NordeTia.PrintSession
 
                     try
                     {
-                        GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(idEntry);
+                        GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(idEntry);
                         printServerProxy.gartedor_smn_exit(exit, LocalMachineDomainUtil.GetLocalHostAddress());
                     }
                     catch (GARTEDOR_PrintServerCommunicationException ex)
@@ -356,7 +356,7 @@ namespace NordeTia.PrintSession
 
                             try
                             {
-                                GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(
+                                GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(
                                     XMLMapperForSenders.XMLMapGartedorIdentificationEntry(printerDriverName, "", ""));
                                 printServerProxy.gartedor_smn_exit(exit, LocalMachineDomainUtil.GetLocalHostAddress());
                             }
@@ -414,7 +414,7 @@ namespace NordeTia.PrintSession
 
                     try
                     {
-                        GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(IdEntry);
+                        GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(IdEntry);
                         printServerProxy.gartedor_smn_exit(exit, LocalMachineDomainUtil.GetLocalHostAddress());
                     }
                     catch (GARTEDOR_PrintServerCommunicationException ex)
@@ -466,7 +466,7 @@ namespace NordeTia.PrintSession
 
                         try
                         {
-                            GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(o.identification_information);
+                            GARTEDOR_SMN_EXIT_ENTRY exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(o.identification_information);
                             printServerProxy.gartedor_smn_exit(exit, LocalMachineDomainUtil.GetLocalHostAddress());
                         }
                         catch (GARTEDOR_PrintServerCommunicationException ex)

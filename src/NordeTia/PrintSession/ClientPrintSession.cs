@@ -255,7 +255,7 @@ namespace NordeTia.PrintSession
         {
             try
             {
-                GARTEDOR_SMN_EXIT_ENTRY gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(idEntry);
+                GARTEDOR_SMN_EXIT_ENTRY gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(idEntry);
                 this.printServerProxy.gartedor_smn_exit(gartedor_smn_exit, LocalMachineDomainUtil.GetLocalHostAddress());
             }
             catch (Exception ex)

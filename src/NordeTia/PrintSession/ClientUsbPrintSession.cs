@@ -65,7 +65,7 @@ namespace NordeTia.PrintSession
                     {
 
                         GARTEDOR_SMN_EXIT_ENTRY gartedor_smn_exit;
-                        gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(o.identification_information);
+                        gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(o.identification_information);
                         this.printServerProxy.gartedor_smn_exit(gartedor_smn_exit, LocalMachineDomainUtil.GetLocalHostAddress());
                     }
                     catch (GARTEDOR_PrintServerCommunicationException exx)
@@ -133,7 +133,7 @@ namespace NordeTia.PrintSession
                         try
                         {
                             GARTEDOR_SMN_EXIT_ENTRY gartedor_smn_exit;
-                            gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(o.identification_information);
+                            gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(o.identification_information);
                             this.printServerProxy.gartedor_smn_exit(gartedor_smn_exit, LocalMachineDomainUtil.GetLocalHostAddress());
                         }
                         catch (GARTEDOR_PrintServerCommunicationException exx)
@@ -177,7 +177,7 @@ namespace NordeTia.PrintSession
                     try
                     {
                         GARTEDOR_SMN_EXIT_ENTRY gartedor_smn_exit;
-                        gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSnmExitEntry(o.identification_information);
+                        gartedor_smn_exit = XMLMapperForSenders.XMLMapGartedorSmnExitEntry(o.identification_information);
                         this.printServerProxy.gartedor_smn_exit(gartedor_smn_exit, LocalMachineDomainUtil.GetLocalHostAddress());
                     }
                     catch (GARTEDOR_PrintServerCommunicationException exx)
