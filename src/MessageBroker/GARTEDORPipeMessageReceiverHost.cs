@@ -132,7 +132,7 @@ namespace NordeTia.MessageBroker
                         return;
                     }
 
-                    lock (lps.S)
+                    lock (lps.SyncRoot)
                     {
                         lps.JobInit(request.gartedor_lnm_init, request.gartedor_lnm_init.client_address);
                         DeleteIfDisposed(lps);
@@ -187,7 +187,7 @@ namespace NordeTia.MessageBroker
             LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(idEntry.printer_name);
             if (lps != null)
             {
-                lock (lps.S)
+                lock (lps.SyncRoot)
                 {
                     handle(lps);
                     DeleteIfDisposed(lps);

@@ -31,7 +31,7 @@ namespace NordeTia.MessageBroker
 			ClientPrintSession cps = ClientPrintSessionManager.Singleton.CreateClientPrintSession(o.identification_information.printer_name, clientData);
 			if (cps != null)
 			{
-				lock (cps.S)
+				lock (cps.SyncRoot)
 				{
 					cps.JobInit(o, clientData);
 					DeleteIfDisposed(cps);
@@ -106,7 +106,7 @@ namespace NordeTia.MessageBroker
 			ClientPrintSession cps = ClientPrintSessionManager.Singleton.GetClientPrintSession(printerName);
 			if (cps != null)
 			{
-				lock (cps.S)
+				lock (cps.SyncRoot)
 				{
 					handler(cps, d);
 					DeleteIfDisposed(cps);

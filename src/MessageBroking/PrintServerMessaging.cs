@@ -35,7 +35,7 @@ namespace NordeTia.MessageBroker
 				: null;
 			if (lps != null)
 			{
-				lock (lps.S)
+				lock (lps.SyncRoot)
 				{
 					if (e.o.identification_information != null)
 					{
@@ -75,7 +75,7 @@ namespace NordeTia.MessageBroker
 				: null;
 			if (lps != null)
 			{
-				lock (lps.S)
+				lock (lps.SyncRoot)
 				{
 					if (e.o.identification_information != null)
 					{
@@ -106,7 +106,7 @@ namespace NordeTia.MessageBroker
 				: null;
 			if (lps != null)
 			{
-				lock (lps.S)
+				lock (lps.SyncRoot)
 				{
 					if (e.o.identification_information != null)
 					{

@@ -26,7 +26,7 @@ namespace NordeTia.MessageBroker
 				ClientPrintSession cps = ClientPrintSessionManager.Singleton.GetClientPrintSession(o.identification_information.printer_name);
 				if (cps != null)
 				{
-					lock(cps.S)
+					lock(cps.SyncRoot)
 					{
 						cps.GetDeviceInfo(o, true, null);
 						if (cps.IsDisposed)
@@ -41,7 +41,7 @@ namespace NordeTia.MessageBroker
 				LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(o.identification_information.printer_name);
 				if (lps != null)
 				{
-					lock(lps.S)
+					lock(lps.SyncRoot)
 					{
 						lps.GetDeviceInfo(o, true, string.Empty);
 						if (lps.GetType() == typeof(LocalUsbPrintSession))
@@ -72,7 +72,7 @@ namespace NordeTia.MessageBroker
 				ClientPrintSession cps = ClientPrintSessionManager.Singleton.GetClientPrintSession(o.identification_information.printer_name);
 				if (cps != null)
 				{
-					lock(cps.S)
+					lock(cps.SyncRoot)
 					{
 						cps.CancelJob(o, true, null);
 						if (cps.IsDisposed)
@@ -87,7 +87,7 @@ namespace NordeTia.MessageBroker
 				LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(o.identification_information.printer_name);
 				if (lps != null)
 				{
-					lock(lps.S)
+					lock(lps.SyncRoot)
 					{
 						lps.CancelJob(o, true, string.Empty);
 						if (lps.IsDisposed)
@@ -109,7 +109,7 @@ namespace NordeTia.MessageBroker
 				ClientPrintSession cps = ClientPrintSessionManager.Singleton.GetClientPrintSession(o.identification_information.printer_name);
 				if (cps != null)
 				{
-					lock(cps.S)
+					lock(cps.SyncRoot)
 					{
 						cps.Exit(o, true, null);
 						if (cps.IsDisposed)
@@ -124,7 +124,7 @@ namespace NordeTia.MessageBroker
 				LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(o.identification_information.printer_name);
 				if (lps != null)
 				{
-					lock(lps.S)
+					lock(lps.SyncRoot)
 					{
 						lps.Exit(o, true, string.Empty);
 						if (lps.IsDisposed)
@@ -144,7 +144,7 @@ namespace NordeTia.MessageBroker
 			LocalPrintSession lps = LocalPrintSessionManager.Singleton.GetLocalPrintSession(o.identification_information.printer_name);
 			if (lps != null)
 			{
-				lock(lps.S)
+				lock(lps.SyncRoot)
 				{
 					lps.AlertRefresh(o);
 					if (lps.IsDisposed)

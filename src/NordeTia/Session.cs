@@ -12,7 +12,7 @@ namespace NordeTia
         /// <summary>
         /// A way to lock this session
         /// </summary>
-        public readonly Object S;
+        public readonly Object SyncRoot;
 
         /// <summary>
         /// Expiration of this session
@@ -37,7 +37,7 @@ namespace NordeTia
         /// <param name="_expiry"></param>
         public Session(DateTime _expiry)
         {                       
-            S = new Object();
+            SyncRoot = new Object();
             this.expiry = _expiry;
             this.isDisposed = false;
             

@@ -164,7 +164,7 @@ namespace NordeTia.PrintSession
 
         private void PrinterDriverInfoUpdateDispatcher(object o) {
             LocalPrintSession l = (LocalPrintSession)o;
-            lock (l.S)
+            lock (l.SyncRoot)
             {
                 l.PrinterDriverInfoUpdated();
             }
@@ -190,7 +190,7 @@ namespace NordeTia.PrintSession
         private void NetworkResumedDispatcher(object o)
         {
             LocalNetPrintSession l = (LocalNetPrintSession)o;
-            lock (l.S)
+            lock (l.SyncRoot)
             {
                 l.NetworkResumed();
             }
@@ -216,7 +216,7 @@ namespace NordeTia.PrintSession
         private void NetworkUnavailableDispatcher(object o)
         {
             LocalNetPrintSession l = (LocalNetPrintSession)o;
-            lock (l.S)
+            lock (l.SyncRoot)
             {
                 l.NetworkUnavailable();
             }
@@ -260,7 +260,7 @@ namespace NordeTia.PrintSession
         private void DeviceDiscoveryDispatcher(object o)
         {
             LocalNetPrintSession l = (LocalNetPrintSession)o;
-            lock (l.S)
+            lock (l.SyncRoot)
             {
                 l.DeviceDiscovered();
                 if (l.IsDisposed)

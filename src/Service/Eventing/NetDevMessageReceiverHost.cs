@@ -150,7 +150,7 @@ namespace NordeTia.MessageBroker
                 {
                     try
                     {
-                        lock (l.S)
+                        lock (l.SyncRoot)
                         {
                             handle(l);
                         }
