@@ -42,43 +42,43 @@ namespace NordeTia.PrintSession
 
             try
             {
-                JobInfo J;
+                JobInfo jobInfo;
 
-                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out J))
+                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out jobInfo))
                 {
                     if(o.user_information != null)
                     {
                         if(o.user_information.userid != null)
                         {
-                            J.LoginName = o.user_information.userid;
-                            if(J.LoginName.StartsWith("\""))
-                                J.LoginName = J.LoginName.Substring(1);
-                            if(J.LoginName.EndsWith("\""))
-                                J.LoginName = J.LoginName.Substring(0, J.LoginName.Length - 1);
+                            jobInfo.LoginName = o.user_information.userid;
+                            if(jobInfo.LoginName.StartsWith("\""))
+                                jobInfo.LoginName = jobInfo.LoginName.Substring(1);
+                            if(jobInfo.LoginName.EndsWith("\""))
+                                jobInfo.LoginName = jobInfo.LoginName.Substring(0, jobInfo.LoginName.Length - 1);
                         }
                         else
                         {
-                            J.LoginName = string.Empty;
+                            jobInfo.LoginName = string.Empty;
                         }
 
                         if (o.user_information.password != null)
                         {
-                            J.LoginPassword = o.user_information.password;
-                            if (J.LoginPassword.StartsWith("\""))
-                                J.LoginPassword = J.LoginPassword.Substring(1);
-                            if (J.LoginPassword.EndsWith("\""))
-                                J.LoginPassword = J.LoginPassword.Substring(0, J.LoginPassword.Length - 1);
+                            jobInfo.LoginPassword = o.user_information.password;
+                            if (jobInfo.LoginPassword.StartsWith("\""))
+                                jobInfo.LoginPassword = jobInfo.LoginPassword.Substring(1);
+                            if (jobInfo.LoginPassword.EndsWith("\""))
+                                jobInfo.LoginPassword = jobInfo.LoginPassword.Substring(0, jobInfo.LoginPassword.Length - 1);
                         }
                         else
                         {
-                            J.LoginPassword = string.Empty;
+                            jobInfo.LoginPassword = string.Empty;
                         }
 
                     }
                     else
                     {
-                        J.LoginName = string.Empty;
-                        J.LoginPassword = string.Empty;
+                        jobInfo.LoginName = string.Empty;
+                        jobInfo.LoginPassword = string.Empty;
                     }
                 }
                 else
@@ -103,11 +103,11 @@ namespace NordeTia.PrintSession
 
             try
             {
-                JobInfo J;
+                JobInfo jobInfo;
 
-                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out J))
+                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out jobInfo))
                 {
-                    J.TotalPage++;
+                    jobInfo.TotalPage++;
                 }
                 else
                 {
@@ -209,17 +209,17 @@ namespace NordeTia.PrintSession
 
             try
             {
-                JobInfo J;
+                JobInfo jobInfo;
                 bool isDontBreak = false;
 
                 // S&F-1072: client print session is accessed by multiple sessions and it can cause exceptions
-                if (jobCache.TryGetValue(o.job_status_informationEvent.information.identification_information.job_reference_id, out J))
+                if (jobCache.TryGetValue(o.job_status_informationEvent.information.identification_information.job_reference_id, out jobInfo))
                 {
-                    cNPSLogger.Info("client address = " + J.ClientAddress);
+                    cNPSLogger.Info("client address = " + jobInfo.ClientAddress);
                     // get the job number
                     if (o.job_status_informationEvent.information.identification_information != null)
                     {
-                        J.JobNumber = o.job_status_informationEvent.information.identification_information.job_number;
+                        jobInfo.JobNumber = o.job_status_informationEvent.information.identification_information.job_number;
                     }
 
                     // Check our JobInfo object to see if it has a valid MonitoringPrintJobStatus.
@@ -228,13 +228,13 @@ namespace NordeTia.PrintSession
                         o.job_status_informationEvent.information.job_status.status == "COMPLETED" && 
                         (o.job_status_informationEvent.information.identification_information != null))
                     {
-                        cNPSLogger.Info("Job [" + J.JobReferenceID + "] 'complete_information' = " + 
+                        cNPSLogger.Info("Job [" + jobInfo.JobReferenceID + "] 'complete_information' = " + 
                             o.job_status_informationEvent.information.job_status.complete_information);
 
                         if (o.job_status_informationEvent.information.job_status.complete_information == "CANCEL")
                         {
-                            cNPSLogger.Info("Job is finished [cancelled] " + J.JobReferenceID);
-                            J.HasPrintedPagesSent = true;
+                            cNPSLogger.Info("Job is finished [cancelled] " + jobInfo.JobReferenceID);
+                            jobInfo.HasPrintedPagesSent = true;
                         }
 
                         // Check if this JobInfo instance already notified the client that the printed_pages has already been sent
@@ -247,15 +247,15 @@ namespace NordeTia.PrintSession
                             if (iPrintedPages >= 0)
                             {
                                 cNPSLogger.Info("Printed pages: " + iPrintedPages.ToString());
-                                J.HasPrintedPagesSent = true;
+                                jobInfo.HasPrintedPagesSent = true;
                             }
                         }
 
-                        isDontBreak = J.HasPrintedPagesSent;
-                        if (J.HasPrintedPagesSent)
+                        isDontBreak = jobInfo.HasPrintedPagesSent;
+                        if (jobInfo.HasPrintedPagesSent)
                         {
-                            cNPSLogger.Info("Job is now finished " + J.JobReferenceID);
-                            J.IsFinished = true;
+                            cNPSLogger.Info("Job is now finished " + jobInfo.JobReferenceID);
+                            jobInfo.IsFinished = true;
                         }
                     }
 
@@ -443,9 +443,9 @@ namespace NordeTia.PrintSession
 
             try
             {
-                JobInfo J;
+                JobInfo jobInfo;
 
-                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out J))
+                if (jobCache.TryGetValue(o.identification_information.job_reference_id, out jobInfo))
                 {
                     try
                     {
