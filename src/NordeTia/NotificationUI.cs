@@ -86,13 +86,13 @@ namespace NordeTia
             notifUILogger.Info("==>> Show StatusMonitor (" + printerName + ")");
 
             string printerNamehash = Path.Combine(PIPE_NAME_PREFIX, NordeTia.Utils.SecurityUtil.KDHashUnicode(printerName));
-            string printername = Regex.Replace(printerName, @"""", "%22");
+            string escapedPrinterName = Regex.Replace(printerName, @"""", "%22");
 
             string pathAndArgs = String.Empty;
             if(isShareMode) //shared printer
-                pathAndArgs = GetStatusMonitorPath() + @" /S /P:""" + printername + @""" /N:" + printerNamehash;
+                pathAndArgs = GetStatusMonitorPath() + @" /S /P:""" + escapedPrinterName + @""" /N:" + printerNamehash;
             else //local printer
-                pathAndArgs = GetStatusMonitorPath() + @" /P:""" + printername + @""" /N:" + printerNamehash;
+                pathAndArgs = GetStatusMonitorPath() + @" /P:""" + escapedPrinterName + @""" /N:" + printerNamehash;
 
             bool isLaunched = UserDomainUtil.LaunchProcess(pathAndArgs);
 

@@ -23,8 +23,8 @@ namespace NordeTia.Utils
 
         public static string KDHashUTF8(string input)
         {
-            MD5CryptoServiceProvider x = new MD5CryptoServiceProvider();
-            byte[] data = x.ComputeHash(Encoding.UTF8.GetBytes(input));
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+            byte[] data = md5.ComputeHash(Encoding.UTF8.GetBytes(input));
             StringBuilder sb = new StringBuilder();
             foreach (byte b in data)
                 sb.Append(b.ToString("x2"));
