@@ -213,22 +213,22 @@ namespace NordeTia.PrintSession
             
             try
             {
-                KDDeviceInformation.get_device_identification_informationResponse resp1 = deviceInfoController.GetDeviceIdentificationInformation();
-                KDDeviceInformation.get_device_constitution_informationResponse resp2 = deviceInfoController.GetDeviceConstitutionInformation();
-                if (resp1.result == resp2.result && resp1.result == "SUCCESS")
+                KDDeviceInformation.get_device_identification_informationResponse identificationResponse = deviceInfoController.GetDeviceIdentificationInformation();
+                KDDeviceInformation.get_device_constitution_informationResponse constitutionResponse = deviceInfoController.GetDeviceConstitutionInformation();
+                if (identificationResponse.result == constitutionResponse.result && identificationResponse.result == "SUCCESS")
                 {
-                    SMN_GARTEDOR_DEVICE_INFO_ENTRY entry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(idEntry, resp1, resp2);
+                    SMN_GARTEDOR_DEVICE_INFO_ENTRY entry = XMLMapperForSenders.XMLMapGartedorSmnDeviceInfoEntry(idEntry, identificationResponse, constitutionResponse);
                     if (SendSmnDeviceInfo(entry))
                     {
-                        KDDeviceStatusNoEvent.get_alert_informationResponse resp3 = deviceInfoController.GetAlertInformation();
-                        if (resp3.result == "SUCCESS")
+                        KDDeviceStatusNoEvent.get_alert_informationResponse alertResponse = deviceInfoController.GetAlertInformation();
+                        if (alertResponse.result == "SUCCESS")
                         {
-                            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(idEntry, resp3.information);
+                            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY alertEntry = XMLMapperForSenders.XMLMapGartedorDeviceAlertEventEntry(idEntry, alertResponse.information);
 
                             if (SendSmnDeviceAlertEvent(alertEntry))
                             {
                                 Subscribe();
-                                ForwardNetDeviceInfo(idEntry, resp1, resp2, alertEntry);
+                                ForwardNetDeviceInfo(idEntry, identificationResponse, constitutionResponse, alertEntry);
                             }
                             else
                             {
