@@ -2,21 +2,6 @@ using System;
 
 namespace NordeTia.Eventing
 {
-	internal class SubscriptionResultMessage
-	{
-		public Subscription subscription { get; set; }
-
-		public SubscriptionMessageType type { get; set; }
-
-		public SubscriptionResultMessage(SubscriptionMessageType type, Subscription subscription)
-		{
-			this.type = type;
-			this.subscription = subscription;
-		}
-	}
-}
-namespace NordeTia.Eventing
-{
 	internal class RegistryController
 	{
 		private Microsoft.Win32.RegistryKey GetKey(string _regKey)
