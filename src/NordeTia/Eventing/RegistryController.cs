@@ -12,7 +12,7 @@ namespace NordeTia.Eventing
 				result = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(_regKey, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
 				logger.Info("[RegistryController] GetKey() : Registry key does not exist, creating subkey...");
 			}
-			logger.Info((object)("[RegistryController] GetKey() _regKey = " + _regKey));
+			logger.Info("[RegistryController] GetKey() _regKey = " + _regKey);
 			return result;
 		}
 
@@ -22,19 +22,19 @@ namespace NordeTia.Eventing
 			{
 				try
 				{
-					logger.Info((object)("[RegistryController] SaveSubscribedInfo() i_Address = " + i_Address + " ,i_IdentifierValue = " + i_IdentifierValue));
+					logger.Info("[RegistryController] SaveSubscribedInfo() i_Address = " + i_Address + " ,i_IdentifierValue = " + i_IdentifierValue);
 					registryKey.SetValue(i_Address, i_IdentifierValue);
 				}
-				catch (Exception value)
+				catch (Exception ex)
 				{
-					logger.Error(value);
+					logger.Error(ex);
 				}
 			}
 		}
 
 		public string GetSubscribedInfo(string i_Address, string _regKey)
 		{
-			logger.Info((object)("ENTER >>> [RegistryController] GetSubscribedInfo() i_Address = " + i_Address));
+			logger.Info("ENTER >>> [RegistryController] GetSubscribedInfo() i_Address = " + i_Address);
 			string result = "";
 			using (Microsoft.Win32.RegistryKey registryKey = GetKey(_regKey))
 			{
@@ -42,30 +42,30 @@ namespace NordeTia.Eventing
 				{
 					result = (string)registryKey.GetValue(i_Address);
 				}
-				catch (Exception value)
+				catch (Exception ex)
 				{
-					logger.Error(value);
+					logger.Error(ex);
 				}
 			}
-			logger.Info((object)("LEAVE <<< [RegistryController] GetSubscribedInfo() ret = " + result));
+			logger.Info("LEAVE <<< [RegistryController] GetSubscribedInfo() ret = " + result);
 			return result;
 		}
 
 		public void DeleteSubscribedInfo(string i_Address, string _regKey)
 		{
-			logger.Info((object)("ENTER >>> [RegistryController] DeleteSubscribedInfo() i_Address = " + i_Address));
+			logger.Info("ENTER >>> [RegistryController] DeleteSubscribedInfo() i_Address = " + i_Address);
 			using (Microsoft.Win32.RegistryKey registryKey = GetKey(_regKey))
 			{
 				try
 				{
 					registryKey.DeleteValue(i_Address);
 				}
-				catch (Exception value)
+				catch (Exception ex)
 				{
-					logger.Error(value);
+					logger.Error(ex);
 				}
 			}
-			logger.Info((object)"LEAVE <<< [RegistryController] DeleteSubscribedInfo()  ");
+			logger.Info("LEAVE <<< [RegistryController] DeleteSubscribedInfo()  ");
 		}
 
 		private log4net.ILog logger = log4net.LogManager.GetLogger(typeof(RegistryController));
