@@ -28,10 +28,10 @@ namespace NordeTia.Eventing
 			this.guid = guid;
 
 			IPAddress ipAddress;
-			bool out_params;
-			out_params = IPAddress.TryParse(eventSinkAddress, out ipAddress);
+			bool parsed;
+			parsed = IPAddress.TryParse(eventSinkAddress, out ipAddress);
 
-			if (out_params == false)
+			if (parsed == false)
 			{
 				this.bIsValidIP = false;
 				return;

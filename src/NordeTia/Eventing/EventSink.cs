@@ -16,7 +16,7 @@ namespace NordeTia.Eventing
     public class EventSink
     {
         private EndpointAddress endPoint;
-        private string iPAddress;
+        private string ipAddress;
         private Guid guid;
         private ServiceHost host;
         private Type serviceEndPointType;
@@ -27,7 +27,7 @@ namespace NordeTia.Eventing
 
         public EventSink(EventSinkEventHandler handler, Type serviceHostType, Type serviceEndPointType, string ipAddress, Guid guid)
         {
-            iPAddress = ipAddress;
+            this.ipAddress = ipAddress;
             this.guid = guid;
 
             endPoint = CreateEndPoint();
@@ -77,7 +77,7 @@ namespace NordeTia.Eventing
 
                 CustomBinding binding = new CustomBinding(encoding, transport);
 
-                string uri = endPoint.ToString().ToString();
+                string uri = endPoint.ToString();
 
                 host = new ServiceHost(serviceHostType);
                 host.AddServiceEndpoint(serviceEndPointType, binding, uri);
@@ -113,7 +113,7 @@ namespace NordeTia.Eventing
 
         private EndpointAddress CreateEndPoint()
         {
-            return new EndpointAddress("http://" + iPAddress + ":9244/" + guid.ToString());
+            return new EndpointAddress("http://" + ipAddress + ":9244/" + guid.ToString());
         }
 
         public EndpointAddress EndPoint
