@@ -124,7 +124,7 @@ namespace NordeTia.MessageBroker
             string serialID = event1.job_status_informationEvent.information.identification_information.serial_number;
             nDMRHLogger.Info("Job status event from device " + serialID);
 
-            ToSessions(serialID, l => l.NetJobStatus(event1));
+            ToSessions(serialID, session => session.NetJobStatus(event1));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace NordeTia.MessageBroker
             string serialID = event1.device_alert_informationEvent.information.serial_number;
             nDMRHLogger.Info("Device alert event from device " + serialID);
 
-            ToSessions(serialID, l => l.NetDeviceAlert(event1));
+            ToSessions(serialID, session => session.NetDeviceAlert(event1));
         }
 
         /// <summary>
@@ -145,14 +145,13 @@ namespace NordeTia.MessageBroker
         {
             foreach (LocalPrintSession session in LocalPrintSessionManager.Singleton.GetLocalPrintSessionBySerialID(serialID))
             {
-                LocalPrintSession l = session;
                 ThreadPool.QueueUserWorkItem(delegate(object o)
                 {
                     try
                     {
-                        lock (l.S)
+                        lock (session.S)
                         {
-                            handle(l);
+                            handle(session);
                         }
                     }
                     catch (Exception e)
