@@ -128,7 +128,6 @@ namespace NordeTia.ForDebug
         {
             try
             {
-                log4net.ILog logger = log4net.LogManager.GetLogger(typeof(WorkerSessionForDebug));
                 logger.Info("--- run start ---");
 
                 PrinterDriverInfoMangerForDebug.getInstance().Init();
@@ -250,7 +249,6 @@ namespace NordeTia.ForDebug
 
         public void NetworkAvailabilityChanged(object send, NetworkAvailabilityEventArgs e)
         {
-            log4net.ILog logger = log4net.LogManager.GetLogger(typeof(WorkerSessionForDebug));
             logger.Info("---NetworkAvailabilityChanged start---");
             if (e.IsAvailable)
             {
@@ -269,7 +267,6 @@ namespace NordeTia.ForDebug
 
         public void OnNordeTia(string xml)
         {
-            log4net.ILog logger = log4net.LogManager.GetLogger(typeof(WorkerSessionForDebug));
             logger.Info("OnNordeTia = " + xml);
 
             
