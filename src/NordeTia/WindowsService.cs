@@ -33,7 +33,7 @@ namespace NordeTia
             this.ServiceName = "NordeTia";
             this.EventLog.Log = "Application";
 
-            String sharedDataDirectory = @Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\NordeTia";
+            String sharedDataDirectory = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\NordeTia";
             GlobalContext.Properties["Configuration.DataDirectory"] = sharedDataDirectory;
             XmlConfigurator.Configure(new FileInfo(sharedDataDirectory + "\\log4net.xml"));           
             wsLogger = LogManager.GetLogger(typeof(WindowsService));
