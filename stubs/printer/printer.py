@@ -31,12 +31,12 @@ WSA04 = 'http://schemas.xmlsoap.org/ws/2004/08/addressing'
 WPRT = 'http://schemas.microsoft.com/windows/2006/08/wdp/print'
 SOAP12 = 'http://www.w3.org/2003/05/soap-envelope'
 
-arg = argparse.ArgumentParser(description='printer device stand-in')
-arg.add_argument('address', nargs='?', default='127.0.0.2')
-arg.add_argument('--serial', help='serial number (default: from the address)')
-arg.add_argument('--model', default='ECOSYS P3145dn')
-arg.add_argument('--uuid', help='endpoint uuid; its WSD port is WSD-<uuid> (default: from the address)')
-opt = arg.parse_args()
+parser = argparse.ArgumentParser(description='printer device stand-in')
+parser.add_argument('address', nargs='?', default='127.0.0.2')
+parser.add_argument('--serial', help='serial number (default: from the address)')
+parser.add_argument('--model', default='ECOSYS P3145dn')
+parser.add_argument('--uuid', help='endpoint uuid; its WSD port is WSD-<uuid> (default: from the address)')
+opt = parser.parse_args()
 if not opt.address.startswith('127.'):
     sys.exit('loopback addresses only')
 serial = opt.serial or 'SN' + ''.join('%03d' % int(b) for b in opt.address.split('.')[1:])
