@@ -110,9 +110,9 @@ namespace NordeTia
                     subscription = SubscriptionManager.GetInstance().CreateSubscription(EventingType.DEVICE_ALERT, deviceAddress, "9090");
                     if (subscription == null)
                         throw new DeviceAlertSubscriptionException("Cannot create device alert subscription");
-                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptonInfo()).Error = true;
-                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptonInfo()).Normal = true;
-                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptonInfo()).Warning = true;
+                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptionInfo()).Error = true;
+                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptionInfo()).Normal = true;
+                    ((DeviceAlertSubscribeInfo)subscription.GetSubscriptionInfo()).Warning = true;
 
                     this.DeviceAlertSubscriptionMessageID = subscription.MessageID;
                 }

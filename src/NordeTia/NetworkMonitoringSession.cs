@@ -70,9 +70,9 @@ namespace NordeTia
                     else
                     {
                         messageID = subscribe.MessageID;
-                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptonInfo()).Error = true;
-                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptonInfo()).Normal = true;
-                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptonInfo()).Warning = true;
+                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptionInfo()).Error = true;
+                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptionInfo()).Normal = true;
+                        ((DeviceAlertSubscribeInfo)subscribe.GetSubscriptionInfo()).Warning = true;
                         if (!subscribe.Subscribe(DeviceAlertListener.GetInstance().GetEventSinkEndPoint()))
                         {
                             logger.Error("NetworkMonitoringSession::Subscribe() :: Failed to subscribe device status.");

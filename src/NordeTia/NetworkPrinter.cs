@@ -134,7 +134,7 @@ namespace NordeTia
                 {
                     logger.Info("Print Job Status subscription expired or previous subscription failed! Resubscribing....");
 
-                    JobStatusSubscriptionInfo subInfo = (JobStatusSubscriptionInfo)subscription.GetSubscriptonInfo();
+                    JobStatusSubscriptionInfo subInfo = (JobStatusSubscriptionInfo)subscription.GetSubscriptionInfo();
                     subInfo.Expires = "";
                     subInfo.Print = true;
                     subInfo.Store = true;

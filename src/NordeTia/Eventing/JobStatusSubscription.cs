@@ -13,14 +13,14 @@ namespace NordeTia.Eventing
             subscribeInfo.EndpointPort = port;
             subscribeInfo.Filter = "http://www.printer-vendor.example/ws/device-wsdl/job/job_management/job_status_informationEvent";
 
-            subscriber = new Subscriber(NordeTia.ServiceClientFactory.GetPrefix(GetSubscriptonInfo().EndpointAddress, GetSubscriptonInfo().EndpointPort));
+            subscriber = new Subscriber(NordeTia.ServiceClientFactory.GetPrefix(GetSubscriptionInfo().EndpointAddress, GetSubscriptionInfo().EndpointPort));
 
             MessageID = Guid.NewGuid().ToString();
-            GetSubscriptonInfo().MessageID = MessageID;
+            GetSubscriptionInfo().MessageID = MessageID;
 
         }
 
-        public override AbstractWSEventingSubscriptionInfo GetSubscriptonInfo()
+        public override AbstractWSEventingSubscriptionInfo GetSubscriptionInfo()
         {
             return subscribeInfo;
         }

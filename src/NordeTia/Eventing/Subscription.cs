@@ -40,7 +40,7 @@ namespace NordeTia.Eventing
             get { return subscriber.Identifier; }
         }
 
-        public abstract AbstractWSEventingSubscriptionInfo GetSubscriptonInfo();
+        public abstract AbstractWSEventingSubscriptionInfo GetSubscriptionInfo();
 
         /// <summary>
         /// Subscribes the event sink to the device. A live subscription to the same sink is renewed instead;
@@ -50,7 +50,7 @@ namespace NordeTia.Eventing
         /// <returns>true if the device accepted the subscription</returns>
         public bool Subscribe(EndpointAddress eventSinkEndPoint)
         {
-            AbstractWSEventingSubscriptionInfo info = GetSubscriptonInfo();
+            AbstractWSEventingSubscriptionInfo info = GetSubscriptionInfo();
             logger.Info("Subscribe " + eventingType + " : device " + subscriber.Prefix + ", sink " + eventSinkEndPoint + ", MessageID " + MessageID);
 
             if (subscriber.Identifier != null && eventSinkEndPoint.Equals(notifyTo))

@@ -75,7 +75,7 @@ namespace NordeTia.Eventing
             if (message.subscription.EventingType != EventingType.DEVICE_ALERT)
                 return;
 
-            string address = message.subscription.GetSubscriptonInfo().EndpointAddress;
+            string address = message.subscription.GetSubscriptionInfo().EndpointAddress;
             if (message.type == SubscriptionMessageType.ADD)
                 DeviceManager.Singleton.SaveDeviceAlertSubscription(address, message.subscription.Identifier);
             else

@@ -80,7 +80,7 @@ namespace NordeTia.ForDebug
                                                                                                      info.Address, "9090");
                     }
 
-                    Eventing.JobStatusSubscriptionInfo subscriptionInfo = (Eventing.JobStatusSubscriptionInfo)subscription.GetSubscriptonInfo();
+                    Eventing.JobStatusSubscriptionInfo subscriptionInfo = (Eventing.JobStatusSubscriptionInfo)subscription.GetSubscriptionInfo();
                     printerInfo.Port.MessageID = subscription.MessageID;
                     subscriptionInfo.Expires = "3600";
                     subscriptionInfo.Print = true;

@@ -68,7 +68,7 @@ namespace NordeTia.ForDebug
             logger.Info("Subscribe Job Status(print) to " + MFP_ADDRESS_1);
             Eventing.Subscription subscription1 = NordeTia.Eventing.SubscriptionManager.GetInstance().CreateSubscription(Common.EventingType.JOB_STATUS, MFP_ADDRESS_1, "9090");
             subscription1.GetStatus();
-            var info = (Eventing.JobStatusSubscriptionInfo)subscription1.GetSubscriptonInfo();
+            var info = (Eventing.JobStatusSubscriptionInfo)subscription1.GetSubscriptionInfo();
 
             //subscribe to MFP
             string messageID = subscription1.MessageID;
@@ -87,7 +87,7 @@ namespace NordeTia.ForDebug
         {
             logger.Info("Subscribe Job Status(send) to " + MFP_ADDRESS_1);
             Eventing.Subscription subscription1 = NordeTia.Eventing.SubscriptionManager.GetInstance().CreateSubscription(Common.EventingType.JOB_STATUS, MFP_ADDRESS_1, "9090");
-            var info = (Eventing.JobStatusSubscriptionInfo)subscription1.GetSubscriptonInfo();
+            var info = (Eventing.JobStatusSubscriptionInfo)subscription1.GetSubscriptionInfo();
 
             //subscribe to MFP
             string messageID = subscription1.MessageID;
@@ -106,7 +106,7 @@ namespace NordeTia.ForDebug
         {
             logger.Info("Subscribe Device Status to " + MFP_ADDRESS_1);
             Eventing.Subscription subscription1 = NordeTia.Eventing.SubscriptionManager.GetInstance().CreateSubscription(Common.EventingType.DEVICE_ALERT, MFP_ADDRESS_1, "9090");
-            var info = (Eventing.DeviceAlertSubscribeInfo)subscription1.GetSubscriptonInfo();
+            var info = (Eventing.DeviceAlertSubscribeInfo)subscription1.GetSubscriptionInfo();
 
             //subscribe to MFP
             string messageID = subscription1.MessageID;
@@ -216,7 +216,7 @@ namespace NordeTia.ForDebug
                     subscription = NordeTia.Eventing.SubscriptionManager.GetInstance().CreateSubscription(Common.EventingType.JOB_STATUS, info.Port.Address, "9090");
                 }
 
-                var jobStatus = (Eventing.JobStatusSubscriptionInfo)subscription.GetSubscriptonInfo();
+                var jobStatus = (Eventing.JobStatusSubscriptionInfo)subscription.GetSubscriptionInfo();
                 info.Port.MessageID = subscription.MessageID;
                 jobStatus.Expires = "";
                 jobStatus.Print = true;

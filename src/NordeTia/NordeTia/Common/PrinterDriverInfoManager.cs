@@ -623,13 +623,13 @@ namespace NordeTia
                     {
                         logger.Info("** Subscription expired. MessageID : " + portInfo.MessageID);
                         // re-subscribes.
-                        JobStatusSubscriptionInfo subscptionInfo = (JobStatusSubscriptionInfo) subscription.GetSubscriptonInfo();					
-                        subscptionInfo.Expires = ""; 
+                        JobStatusSubscriptionInfo subscriptionInfo = (JobStatusSubscriptionInfo) subscription.GetSubscriptionInfo();					
+                        subscriptionInfo.Expires = ""; 
 
                         // Update Eventing Type
-                        subscptionInfo.Print = true;
-                        subscptionInfo.Store = true;
-                        subscptionInfo.PrintedPages = true;
+                        subscriptionInfo.Print = true;
+                        subscriptionInfo.Store = true;
+                        subscriptionInfo.PrintedPages = true;
 
                         logger.Info("** Resubscribing....");
                         if (subscription.Subscribe(JobStatusListener.GetInstance().GetEventSinkEndPoint()))
