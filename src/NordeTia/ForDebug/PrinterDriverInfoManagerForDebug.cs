@@ -5,20 +5,20 @@ using log4net;
 
 namespace NordeTia.ForDebug
 {
-    class PrinterDriverInfoMangerForDebug
+    class PrinterDriverInfoManagerForDebug
     {
-        private readonly ILog logger = LogManager.GetLogger(typeof(PrinterDriverInfoMangerForDebug));
+        private readonly ILog logger = LogManager.GetLogger(typeof(PrinterDriverInfoManagerForDebug));
         // Single Object
-        private static PrinterDriverInfoMangerForDebug m_instance = new PrinterDriverInfoMangerForDebug();
+        private static PrinterDriverInfoManagerForDebug m_instance = new PrinterDriverInfoManagerForDebug();
 
         private List<PrinterDriverInfo> printerDriverInfoList;
 
-        public static PrinterDriverInfoMangerForDebug getInstance()
+        public static PrinterDriverInfoManagerForDebug getInstance()
         {
             return m_instance;
         }
 
-        private PrinterDriverInfoMangerForDebug()
+        private PrinterDriverInfoManagerForDebug()
         {
             printerDriverInfoList = new List<PrinterDriverInfo>();
 
@@ -58,7 +58,7 @@ namespace NordeTia.ForDebug
             logger.Info("serialID = " + info.SerialID);
             logger.Info("hostName = " + info.HostName);
             
-            if (Exsit(info.Address) == true)
+            if (Exists(info.Address) == true)
             {
                 try
                 {
@@ -96,7 +96,7 @@ namespace NordeTia.ForDebug
             logger.Info("---onDeviceDiscovery end---");    
         }
 
-        private bool Exsit(string address)
+        private bool Exists(string address)
         {
             foreach (PrinterDriverInfo info in printerDriverInfoList)
             {

@@ -130,7 +130,7 @@ namespace NordeTia.ForDebug
             {
                 logger.Info("--- run start ---");
 
-                PrinterDriverInfoMangerForDebug.getInstance().Init();
+                PrinterDriverInfoManagerForDebug.getInstance().Init();
 
                 DeviceDiscoveryListener.GetInstance().Start();
                 NordeTiaListener.getInstance().Start();
@@ -168,7 +168,7 @@ namespace NordeTia.ForDebug
 
             NordeTiaListener.getInstance().Stop();
 
-            List<PrinterDriverInfo> allInfo = PrinterDriverInfoMangerForDebug.getInstance().getAllPrinterDriverInfo();
+            List<PrinterDriverInfo> allInfo = PrinterDriverInfoManagerForDebug.getInstance().getAllPrinterDriverInfo();
             foreach (PrinterDriverInfo info in allInfo)
             {
                 Eventing.Subscription s = NordeTia.Eventing.SubscriptionManager.GetInstance().GetSubscription(info.Port.MessageID);
@@ -192,7 +192,7 @@ namespace NordeTia.ForDebug
         private void SubscribeAll()
         {
             logger.Info("---SubscribeAll start---");
-            PrinterDriverInfoMangerForDebug manager = PrinterDriverInfoMangerForDebug.getInstance();
+            PrinterDriverInfoManagerForDebug manager = PrinterDriverInfoManagerForDebug.getInstance();
 
             int i = 0;
             foreach (PrinterDriverInfo info in manager.getAllPrinterDriverInfo())
