@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts NordeTia as a service under Mono (mono-service) with the stand-ins, inside the network namespace
-# "nordetia" that has only loopback (PLAN.md). Stand-ins and clients are run in the same namespace:
+# "nordetia" that has only loopback. Stand-ins and clients are run in the same namespace:
 #   ip netns exec nordetia <command>
 # Ctrl-C (or `kill -TERM` of the mono-service process) stops the service: its OnStop runs WorkerSession.Stop.
 # `start-service.sh client` starts a second NordeTia beside it as a print client machine in the same namespace:
