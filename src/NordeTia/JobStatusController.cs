@@ -174,7 +174,7 @@ namespace NordeTia
          *            password * if authentication type is OFF, null is used
          * @return 変換の結果. Success or Not
          */
-        public String Canceljob(String jobReferenceID, String loginName, String loginPassword)
+        public String CancelJob(String jobReferenceID, String loginName, String loginPassword)
         {
 
             logger.Info("ENTER >>> [JobStatusController] canceljob() start ---");

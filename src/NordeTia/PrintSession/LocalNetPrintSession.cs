@@ -126,7 +126,7 @@ namespace NordeTia.PrintSession
                 JobInfo jobInfo;
                 if (jobCache.TryGetValue(request.identification_information.job_reference_id, out jobInfo))
                 {
-                    jobStatusController.Canceljob(jobInfo.JobReferenceID, jobInfo.LoginName, jobInfo.LoginPassword);
+                    jobStatusController.CancelJob(jobInfo.JobReferenceID, jobInfo.LoginName, jobInfo.LoginPassword);
                 }
                 else
                 {
