@@ -2,17 +2,18 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using NordeTia.MessageBroker.XSDContractData;
 
 namespace NordeTia
 {
     public class XMLMapperForSenders
     {
-        public static NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_JOB_ID_ENTRY XMLMapGartedorLnmInitEntry(
-            NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static LMN_GARTEDOR_JOB_ID_ENTRY XMLMapGartedorLnmInitEntry(
+            IDENTIFICATION_ENTRY idEntry,
             string jobId,
             string jobStatusFilterId)
         {
-            return new NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_JOB_ID_ENTRY
+            return new LMN_GARTEDOR_JOB_ID_ENTRY
             {
                 identification_information = idEntry,
                 job_reference_id = jobId,
@@ -21,25 +22,25 @@ namespace NordeTia
         }
 
 
-        public static NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_EXIT_ENTRY XMLMapLmnGartedorExitEntry(NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry)
+        public static LMN_GARTEDOR_EXIT_ENTRY XMLMapLmnGartedorExitEntry(IDENTIFICATION_ENTRY idEntry)
         {
-            return new NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_EXIT_ENTRY
+            return new LMN_GARTEDOR_EXIT_ENTRY
             {
                 identification_information = idEntry
             };
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.GARTEDOR_SMN_EXIT_ENTRY XMLMapGartedorSmnExitEntry(NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry)
+        public static GARTEDOR_SMN_EXIT_ENTRY XMLMapGartedorSmnExitEntry(IDENTIFICATION_ENTRY idEntry)
         {
-            return new NordeTia.MessageBroker.XSDContractData.GARTEDOR_SMN_EXIT_ENTRY
+            return new GARTEDOR_SMN_EXIT_ENTRY
             {
                 identification_information = idEntry
             };
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_PAGE_ENTRY XMLMapGartedorLnmPageEntry(NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry, int pageCount, bool isPageCountSpecified)
+        public static SMN_GARTEDOR_PAGE_ENTRY XMLMapGartedorLnmPageEntry(IDENTIFICATION_ENTRY idEntry, int pageCount, bool isPageCountSpecified)
         {
-            return new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_PAGE_ENTRY
+            return new SMN_GARTEDOR_PAGE_ENTRY
             {
                 identification_information = idEntry,
                 page_count = pageCount,
@@ -48,9 +49,9 @@ namespace NordeTia
         }
 
 
-        public static NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY XMLMapGartedorIdentificationEntry(string printerName, string jobName, string jobReferenceID)
+        public static IDENTIFICATION_ENTRY XMLMapGartedorIdentificationEntry(string printerName, string jobName, string jobReferenceID)
         {
-            return new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY
+            return new IDENTIFICATION_ENTRY
             {
                 job_name = jobName,
                 job_reference_id = jobReferenceID,
@@ -58,21 +59,21 @@ namespace NordeTia
             };
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY XMLMapGartedorSmnJobStatusEventEntry
+        public static SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY XMLMapGartedorSmnJobStatusEventEntry
             (string printerName, string jobName, string jobReferenceId, string status, string completeInformation, int printedPages, bool isPrintedPagesSpecified)
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY();
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY outputData = new SMN_GARTEDOR_JOB_STATUS_EVENT_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information.job_name = jobName;
             outputData.identification_information.job_reference_id = jobReferenceId;
             outputData.identification_information.printer_name = printerName;
 
-            outputData.information = new NordeTia.MessageBroker.XSDContractData.JOB_STATUS_INFORMATION_EVENT_ENTRY();
-            outputData.information.job_status = new NordeTia.MessageBroker.XSDContractData.JOB_STATUS_ENTRY();
+            outputData.information = new JOB_STATUS_INFORMATION_EVENT_ENTRY();
+            outputData.information.job_status = new JOB_STATUS_ENTRY();
             outputData.information.job_status.complete_information = completeInformation;
             outputData.information.job_status.status = status;
 
-            outputData.optional_information = new NordeTia.MessageBroker.XSDContractData.OPTIONAL_INFORMATION_STATUS_ENTRY();
+            outputData.optional_information = new OPTIONAL_INFORMATION_STATUS_ENTRY();
             if (isPrintedPagesSpecified)
             {
                 outputData.optional_information.printed_pages = printedPages;
@@ -83,24 +84,24 @@ namespace NordeTia
         }
 
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
+            (IDENTIFICATION_ENTRY idEntry,
             KDDeviceStatus.ALERT_INFORMATION_ENTRY[] alertInformationEntry,
             KDDeviceStatus.INPUT_TRAY_REMAIN_INFORMATION_ENTRY[] inputTrayRemainInfoEntry,
             KDDeviceStatus.TONER_REMAIN_INFORMATION_ENTRY[] tonerRemainInfoEntry)
 
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
 
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information = idEntry;
 
             if (alertInformationEntry != null && alertInformationEntry.Length != 0)
             {
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
+                outputData.information = new ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
                 for (int i = 0; i < alertInformationEntry.Length; i++)
                 {
-                    outputData.information[i] = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY();
+                    outputData.information[i] = new ALERT_INFORMATION_ENTRY();
                     outputData.information[i].priority = alertInformationEntry[i].priority;
                     outputData.information[i].type = alertInformationEntry[i].type;
                     outputData.information[i].status_identifier = alertInformationEntry[i].status_identifier;
@@ -109,13 +110,13 @@ namespace NordeTia
 
             if (inputTrayRemainInfoEntry != null && inputTrayRemainInfoEntry.Length != 0)
             {
-                outputData.input_tray_remain_information = new NordeTia.MessageBroker.XSDContractData.INPUT_TRAY_REMAIN_INFORMATION_ENTRY[inputTrayRemainInfoEntry.Length];
+                outputData.input_tray_remain_information = new INPUT_TRAY_REMAIN_INFORMATION_ENTRY[inputTrayRemainInfoEntry.Length];
                 for (int i = 0; i < inputTrayRemainInfoEntry.Length; i++)
                 {
-                    outputData.input_tray_remain_information[i] = new NordeTia.MessageBroker.XSDContractData.INPUT_TRAY_REMAIN_INFORMATION_ENTRY();
+                    outputData.input_tray_remain_information[i] = new INPUT_TRAY_REMAIN_INFORMATION_ENTRY();
                     outputData.input_tray_remain_information[i].name = inputTrayRemainInfoEntry[i].name;
                     int paperLevel = 0;
-                    outputData.input_tray_remain_information[i].remain = new NordeTia.MessageBroker.XSDContractData.PAPER_REMAIN_ENTRY();
+                    outputData.input_tray_remain_information[i].remain = new PAPER_REMAIN_ENTRY();
                     if (int.TryParse(inputTrayRemainInfoEntry[i].remain.Item.ToString(), out paperLevel))
                     {
                         outputData.input_tray_remain_information[i].remain.level = paperLevel;
@@ -128,10 +129,10 @@ namespace NordeTia
 
             if (tonerRemainInfoEntry != null && tonerRemainInfoEntry.Length != 0)
             {
-                outputData.toner_remain_information = new NordeTia.MessageBroker.XSDContractData.TONER_REMAIN_INFORMATION_ENTRY[tonerRemainInfoEntry.Length];
+                outputData.toner_remain_information = new TONER_REMAIN_INFORMATION_ENTRY[tonerRemainInfoEntry.Length];
                 for (int i = 0; i < tonerRemainInfoEntry.Length; i++)
                 {
-                    outputData.toner_remain_information[i] = new NordeTia.MessageBroker.XSDContractData.TONER_REMAIN_INFORMATION_ENTRY();
+                    outputData.toner_remain_information[i] = new TONER_REMAIN_INFORMATION_ENTRY();
                     outputData.toner_remain_information[i].type = tonerRemainInfoEntry[i].type.ToString();
                     outputData.toner_remain_information[i].remain = tonerRemainInfoEntry[i].remain;
                     outputData.toner_remain_information[i].remainSpecified = tonerRemainInfoEntry[i].remainSpecified;
@@ -144,22 +145,22 @@ namespace NordeTia
 
 
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
-            NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY[] alertInformationEntry)
+        public static SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
+            (IDENTIFICATION_ENTRY idEntry,
+            ALERT_INFORMATION_ENTRY[] alertInformationEntry)
 
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
 
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information = idEntry;
 
             if (alertInformationEntry != null && alertInformationEntry.Length != 0)
             {
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
+                outputData.information = new ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
                 for (int i = 0; i < alertInformationEntry.Length; i++)
                 {
-                    outputData.information[i] = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY();
+                    outputData.information[i] = new ALERT_INFORMATION_ENTRY();
 
                     if (alertInformationEntry[i].prioritySpecified)
                     {
@@ -179,22 +180,22 @@ namespace NordeTia
         }
 
         //JobcompletationMonitoring LLP対応　lnmd向けデバイスアラート情報
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
+            (IDENTIFICATION_ENTRY idEntry,
             KDDeviceStatusNoEvent.ALERT_INFORMATION_ENTRY[] alertInformationEntry)
 
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
 
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information = idEntry;
 
             if (alertInformationEntry != null && alertInformationEntry.Length != 0)
             {
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
+                outputData.information = new ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
                 for (int i = 0; i < alertInformationEntry.Length; i++)
                 {
-                    outputData.information[i] = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY();
+                    outputData.information[i] = new ALERT_INFORMATION_ENTRY();
                     outputData.information[i].priority = alertInformationEntry[i].priority;
                     outputData.information[i].prioritySpecified = true;
                     if (alertInformationEntry[i].type != null && alertInformationEntry[i].type.Length > 0)
@@ -208,22 +209,22 @@ namespace NordeTia
         }
 
         //debug用にXMLMapGartedorDeviceAlertEventEntryを追加
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
+            (IDENTIFICATION_ENTRY idEntry,
             KDDeviceStatus.ALERT_INFORMATION_ENTRY[] alertInformationEntry)
 
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
 
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information = idEntry;
 
             if (alertInformationEntry != null && alertInformationEntry.Length != 0)
             {
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
+                outputData.information = new ALERT_INFORMATION_ENTRY[alertInformationEntry.Length];
                 for (int i = 0; i < alertInformationEntry.Length; i++)
                 {
-                    outputData.information[i] = new NordeTia.MessageBroker.XSDContractData.ALERT_INFORMATION_ENTRY();
+                    outputData.information[i] = new ALERT_INFORMATION_ENTRY();
                     outputData.information[i].priority = alertInformationEntry[i].priority;
                     outputData.information[i].prioritySpecified = true;
                     if (alertInformationEntry[i].type != null && alertInformationEntry[i].type.Length > 0)
@@ -237,19 +238,19 @@ namespace NordeTia
         }
 
         //V1.2.2.20 からUSB抜き差し用にデータ変換を追加
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
-            NordeTia.MessageBroker.XSDContractData.USB_ALERT_INFORMATION_ENTRY usbAlertInformationEntry)
+        public static SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY XMLMapGartedorDeviceAlertEventEntry
+            (IDENTIFICATION_ENTRY idEntry,
+            USB_ALERT_INFORMATION_ENTRY usbAlertInformationEntry)
 
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
+            SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY outputData = new SMN_GARTEDOR_DEVICE_ALERT_EVENT_ENTRY();
 
-            outputData.identification_information = new NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY();
+            outputData.identification_information = new IDENTIFICATION_ENTRY();
             outputData.identification_information = idEntry;
 
             if (usbAlertInformationEntry != null)
             {
-                outputData.usb_information = new NordeTia.MessageBroker.XSDContractData.USB_ALERT_INFORMATION_ENTRY();
+                outputData.usb_information = new USB_ALERT_INFORMATION_ENTRY();
 
                 if (usbAlertInformationEntry.code1Specified)
                 {
@@ -267,20 +268,20 @@ namespace NordeTia
         }
 
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorSmnDeviceInfoEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
-            NordeTia.MessageBroker.XSDContractData.CONSTITUTION_INFORMATION_ENTRY information)
+        public static SMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorSmnDeviceInfoEntry
+            (IDENTIFICATION_ENTRY idEntry,
+            CONSTITUTION_INFORMATION_ENTRY information)
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY();
+            SMN_GARTEDOR_DEVICE_INFO_ENTRY outputData = new SMN_GARTEDOR_DEVICE_INFO_ENTRY();
 
             outputData.identification_information = idEntry;
 
             if (information != null)
             {
-                List<NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY> optionList = new List<NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY>();
+                List<OPTION_UNIT_INFORMATION_ENTRY> optionList = new List<OPTION_UNIT_INFORMATION_ENTRY>();
 
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.CONSTITUTION_INFORMATION_ENTRY();
-                outputData.information.product_name = new NordeTia.MessageBroker.XSDContractData.PRODUCT_NAME_ENTRY();
+                outputData.information = new CONSTITUTION_INFORMATION_ENTRY();
+                outputData.information.product_name = new PRODUCT_NAME_ENTRY();
                 outputData.information.product_name.name = information.product_name.name;
                 outputData.information.product_name.absolute_name = information.product_name.absolute_name;
 
@@ -289,7 +290,7 @@ namespace NordeTia
                 {
                     for (int i = 0; i < information.input.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY();
+                        INPUT_INFORMATION_ENTRY temp = new INPUT_INFORMATION_ENTRY();
 
                         //BYPASSトレイの場合は名称をLMNDの名称表示に
                         if(information.input[i].name.Equals("BYPASS"))
@@ -310,7 +311,7 @@ namespace NordeTia
                         }
                         if (information.input[i].remain != null)
                         {
-                            NordeTia.MessageBroker.XSDContractData.PAPER_REMAIN_ENTRY remain = new NordeTia.MessageBroker.XSDContractData.PAPER_REMAIN_ENTRY();
+                            PAPER_REMAIN_ENTRY remain = new PAPER_REMAIN_ENTRY();
                             remain.exist = information.input[i].remain.exist;
                             remain.level = information.input[i].remain.level;
                             remain.levelSpecified = information.input[i].remain.levelSpecified;
@@ -319,7 +320,7 @@ namespace NordeTia
                         temp.disable_status = information.input[i].disable_status;
                         tempAL.Add(temp);
 
-                        NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY optionUnitInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                        OPTION_UNIT_INFORMATION_ENTRY optionUnitInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                         optionUnitInfo.type = "INTRAY";
                         optionUnitInfo.name = information.input[i].name;
                         optionUnitInfo.absolute_name = information.input[i].absolute_name;
@@ -328,7 +329,7 @@ namespace NordeTia
                     }
                     if (tempAL.Count > 0)
                     {
-                        outputData.information.input = (NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY[])tempAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY));
+                        outputData.information.input = (INPUT_INFORMATION_ENTRY[])tempAL.ToArray(typeof(INPUT_INFORMATION_ENTRY));
                     }
                 }
 
@@ -336,7 +337,7 @@ namespace NordeTia
                 {
                     for (int i = 0; i < information.option_unit.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                        OPTION_UNIT_INFORMATION_ENTRY temp = new OPTION_UNIT_INFORMATION_ENTRY();
 
                         bool isOption = true;
                         switch (information.option_unit[i].name)
@@ -418,12 +419,12 @@ namespace NordeTia
                     ArrayList scannerAL = new ArrayList();
 
                     bool isScanner = false;
-                    NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY tempDPInfo = null;
-                    NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY tempSPInfo = null;
+                    OPTION_UNIT_INFORMATION_ENTRY tempDPInfo = null;
+                    OPTION_UNIT_INFORMATION_ENTRY tempSPInfo = null;
 
                     for (int i = 0; i < information.scanner_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY scannerInfo = new NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY();
+                        SCANNER_INFORMATION_ENTRY scannerInfo = new SCANNER_INFORMATION_ENTRY();
                         scannerInfo.absolute_name = information.scanner_information[i].absolute_name;
                         scannerInfo.max_capacity = information.scanner_information[i].max_capacity;
                         scannerInfo.name = information.scanner_information[i].name;
@@ -433,14 +434,14 @@ namespace NordeTia
                         {
                             isScanner = true;
 
-                            tempDPInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                            tempDPInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                             tempDPInfo.absolute_name = information.scanner_information[i].name;
                             tempDPInfo.name = information.scanner_information[i].absolute_name;
                             tempDPInfo.type = "SCANNER";
                         }
                         else
                         {
-                            tempSPInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                            tempSPInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                             tempSPInfo.absolute_name = information.scanner_information[i].name;
                             tempSPInfo.name = information.scanner_information[i].absolute_name;
                             tempSPInfo.type = "SCANNER";
@@ -466,7 +467,7 @@ namespace NordeTia
 
                     if (scannerAL.Count > 0)
                     {
-                        outputData.information.scanner_information = (NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY[])scannerAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY));
+                        outputData.information.scanner_information = (SCANNER_INFORMATION_ENTRY[])scannerAL.ToArray(typeof(SCANNER_INFORMATION_ENTRY));
                     }
                 }
 
@@ -476,7 +477,7 @@ namespace NordeTia
 
                     for (int i = 0; i < information.consumable_unit_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY();
+                        TONER_INFORMATION_ENTRY temp = new TONER_INFORMATION_ENTRY();
                         temp.name = information.consumable_unit_information[i].name;
 
                         if (information.consumable_unit_information[i].type == "TOERN_CONTAINER_BLACK")
@@ -492,7 +493,7 @@ namespace NordeTia
                             temp.type = information.consumable_unit_information[i].type;
                         }
 
-                        NordeTia.MessageBroker.XSDContractData.TONER_STATUS_ENTRY status = new NordeTia.MessageBroker.XSDContractData.TONER_STATUS_ENTRY();
+                        TONER_STATUS_ENTRY status = new TONER_STATUS_ENTRY();
                         status.Item = information.consumable_unit_information[i].status.Item;
                         status.ItemElementName = information.consumable_unit_information[i].status.ItemElementName;
 
@@ -506,14 +507,14 @@ namespace NordeTia
                     }
                     if (tonerAL.Count > 0)
                     {
-                        outputData.information.consumable_unit_information = (NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY[])tonerAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY));
+                        outputData.information.consumable_unit_information = (TONER_INFORMATION_ENTRY[])tonerAL.ToArray(typeof(TONER_INFORMATION_ENTRY));
                     }
                 }
 
                 //OPTION_UNIT_INFORMATION格納処理
                 if (optionList.Count > 0)
                 {
-                    outputData.information.option_unit = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY[optionList.Count];
+                    outputData.information.option_unit = new OPTION_UNIT_INFORMATION_ENTRY[optionList.Count];
                     for (int i = 0; i < optionList.Count; i++)
                     {
                         outputData.information.option_unit[i] = optionList[i];
@@ -525,21 +526,21 @@ namespace NordeTia
         }
 
         //20230505 新しい機種のデバイス情報を取得するXMLをマッピングするメソッド
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorSmnDeviceInfoEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static SMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorSmnDeviceInfoEntry
+            (IDENTIFICATION_ENTRY idEntry,
             KDDeviceInformation.get_device_identification_informationResponse deviceIdentificationResponse,
             KDDeviceInformation.get_device_constitution_informationResponse deviceConstitutionResponse)
         {
-            NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY outputData = new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_DEVICE_INFO_ENTRY();
+            SMN_GARTEDOR_DEVICE_INFO_ENTRY outputData = new SMN_GARTEDOR_DEVICE_INFO_ENTRY();
 
             outputData.identification_information = idEntry;
             if (deviceIdentificationResponse.information != null)
             {
-                List<NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY> optionList = new List<NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY>();
+                List<OPTION_UNIT_INFORMATION_ENTRY> optionList = new List<OPTION_UNIT_INFORMATION_ENTRY>();
 
-                outputData.information = new NordeTia.MessageBroker.XSDContractData.CONSTITUTION_INFORMATION_ENTRY();
+                outputData.information = new CONSTITUTION_INFORMATION_ENTRY();
 
-                outputData.information.product_name = new NordeTia.MessageBroker.XSDContractData.PRODUCT_NAME_ENTRY();
+                outputData.information.product_name = new PRODUCT_NAME_ENTRY();
                 outputData.information.product_name.name = deviceIdentificationResponse.information.product_name.name;
                 outputData.information.product_name.absolute_name = deviceIdentificationResponse.information.product_name.absolute_name;
 
@@ -548,7 +549,7 @@ namespace NordeTia
                     ArrayList tempAL = new ArrayList();
                     for (int i = 0; i < deviceConstitutionResponse.information.input_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY();
+                        INPUT_INFORMATION_ENTRY temp = new INPUT_INFORMATION_ENTRY();
                         //BYPASSトレイの場合は名称をLMNDの名称表示に
                         if (deviceConstitutionResponse.information.input_information[i].name.Equals("BYPASS"))
                         {
@@ -568,7 +569,7 @@ namespace NordeTia
                         }
                         if (deviceConstitutionResponse.information.input_information[i].remain != null)
                         {
-                            NordeTia.MessageBroker.XSDContractData.PAPER_REMAIN_ENTRY remain = new NordeTia.MessageBroker.XSDContractData.PAPER_REMAIN_ENTRY();
+                            PAPER_REMAIN_ENTRY remain = new PAPER_REMAIN_ENTRY();
 
                             var remainType = deviceConstitutionResponse.information.input_information[i].remain.Item;
                             if (remainType.GetType() == typeof(string)) // 文字列の場合は従来のままexist:EMPTYはnot_empty：NOT_EMPTY
@@ -614,7 +615,7 @@ namespace NordeTia
                         temp.disable_status = deviceConstitutionResponse.information.input_information[i].disable_status;
                         tempAL.Add(temp);
 
-                        NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY optionUnitInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                        OPTION_UNIT_INFORMATION_ENTRY optionUnitInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                         optionUnitInfo.type = "INTRAY";
                         optionUnitInfo.name = deviceConstitutionResponse.information.input_information[i].name;
                         optionUnitInfo.absolute_name = deviceConstitutionResponse.information.input_information[i].absolute_name;
@@ -623,7 +624,7 @@ namespace NordeTia
                     }
                     if (tempAL.Count > 0)
                     {
-                        outputData.information.input = (NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY[])tempAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.INPUT_INFORMATION_ENTRY));
+                        outputData.information.input = (INPUT_INFORMATION_ENTRY[])tempAL.ToArray(typeof(INPUT_INFORMATION_ENTRY));
                     }
                 }
 
@@ -631,7 +632,7 @@ namespace NordeTia
                 {
                     for (int i = 0; i < deviceConstitutionResponse.information.output_information.output_option_unit_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                        OPTION_UNIT_INFORMATION_ENTRY temp = new OPTION_UNIT_INFORMATION_ENTRY();
 
                         bool isOption = true;
                         switch (deviceConstitutionResponse.information.output_information.output_option_unit_information[i].name)
@@ -713,12 +714,12 @@ namespace NordeTia
                     ArrayList scannerAL = new ArrayList();
 
                     bool isScanner = false;
-                    NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY tempDPInfo = null;
-                    NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY tempSPInfo = null;
+                    OPTION_UNIT_INFORMATION_ENTRY tempDPInfo = null;
+                    OPTION_UNIT_INFORMATION_ENTRY tempSPInfo = null;
 
                     for (int i = 0; i < deviceConstitutionResponse.information.scanner_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY scannerInfo = new NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY();
+                        SCANNER_INFORMATION_ENTRY scannerInfo = new SCANNER_INFORMATION_ENTRY();
                         scannerInfo.absolute_name = deviceConstitutionResponse.information.scanner_information[i].absolute_name;
                         scannerInfo.max_capacity = deviceConstitutionResponse.information.scanner_information[i].max_capacity;
                         scannerInfo.name = deviceConstitutionResponse.information.scanner_information[i].name;
@@ -728,14 +729,14 @@ namespace NordeTia
                         {
                             isScanner = true;
 
-                            tempDPInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                            tempDPInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                             tempDPInfo.absolute_name = deviceConstitutionResponse.information.scanner_information[i].name;
                             tempDPInfo.name = deviceConstitutionResponse.information.scanner_information[i].absolute_name;
                             tempDPInfo.type = "SCANNER";
                         }
                         else
                         {
-                            tempSPInfo = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY();
+                            tempSPInfo = new OPTION_UNIT_INFORMATION_ENTRY();
                             tempSPInfo.absolute_name = deviceConstitutionResponse.information.scanner_information[i].name;
                             tempSPInfo.name = deviceConstitutionResponse.information.scanner_information[i].absolute_name;
                             tempSPInfo.type = "SCANNER";
@@ -761,7 +762,7 @@ namespace NordeTia
 
                     if (scannerAL.Count > 0)
                     {
-                        outputData.information.scanner_information = (NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY[])scannerAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.SCANNER_INFORMATION_ENTRY));
+                        outputData.information.scanner_information = (SCANNER_INFORMATION_ENTRY[])scannerAL.ToArray(typeof(SCANNER_INFORMATION_ENTRY));
                     }
                 }
 
@@ -771,7 +772,7 @@ namespace NordeTia
 
                     for (int i = 0; i < deviceConstitutionResponse.information.toner_information.Length; i++)
                     {
-                        NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY temp = new NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY();
+                        TONER_INFORMATION_ENTRY temp = new TONER_INFORMATION_ENTRY();
                         temp.name = deviceConstitutionResponse.information.toner_information[i].name;
 
                         if (deviceConstitutionResponse.information.toner_information[i].type == "TOERN_CONTAINER_BLACK")
@@ -787,9 +788,9 @@ namespace NordeTia
                             temp.type = deviceConstitutionResponse.information.toner_information[i].type;
                         }
 
-                        NordeTia.MessageBroker.XSDContractData.TONER_STATUS_ENTRY status = new NordeTia.MessageBroker.XSDContractData.TONER_STATUS_ENTRY();
+                        TONER_STATUS_ENTRY status = new TONER_STATUS_ENTRY();
                         status.Item = deviceConstitutionResponse.information.toner_information[i].status.Item;
-                        status.ItemElementName = (NordeTia.MessageBroker.XSDContractData.ItemChoiceType) deviceConstitutionResponse.information.toner_information[i].status.ItemElementName;
+                        status.ItemElementName = (ItemChoiceType) deviceConstitutionResponse.information.toner_information[i].status.ItemElementName;
 
                         temp.status = status;
 
@@ -801,12 +802,12 @@ namespace NordeTia
                     }
                     if (tonerAL.Count > 0)
                     {
-                        outputData.information.consumable_unit_information = (NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY[])tonerAL.ToArray(typeof(NordeTia.MessageBroker.XSDContractData.TONER_INFORMATION_ENTRY));
+                        outputData.information.consumable_unit_information = (TONER_INFORMATION_ENTRY[])tonerAL.ToArray(typeof(TONER_INFORMATION_ENTRY));
                     }
                 }
 
                 //OPTION_UNIT_INFORMATION(OPTION_UNIT_INFORMATION_ENTRY)格納処理
-                outputData.information.option_unit = new NordeTia.MessageBroker.XSDContractData.OPTION_UNIT_INFORMATION_ENTRY[optionList.Count];
+                outputData.information.option_unit = new OPTION_UNIT_INFORMATION_ENTRY[optionList.Count];
                 for (int i = 0; i < optionList.Count; i++)
                 {
                     outputData.information.option_unit[i] = optionList[i];
@@ -817,11 +818,11 @@ namespace NordeTia
             return outputData;
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_SERVICE_STATUS_ENTRY XMLMapGartedorServiceStatusEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static SMN_GARTEDOR_SERVICE_STATUS_ENTRY XMLMapGartedorServiceStatusEntry
+            (IDENTIFICATION_ENTRY idEntry,
              string status)
         {
-            return new NordeTia.MessageBroker.XSDContractData.SMN_GARTEDOR_SERVICE_STATUS_ENTRY
+            return new SMN_GARTEDOR_SERVICE_STATUS_ENTRY
             {
                 identification_information = idEntry,
                 status = status
@@ -829,20 +830,20 @@ namespace NordeTia
         }
 
 
-        public static NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorLnmDeviceInfoEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry)
+        public static LMN_GARTEDOR_DEVICE_INFO_ENTRY XMLMapGartedorLnmDeviceInfoEntry
+            (IDENTIFICATION_ENTRY idEntry)
         {
-            return new NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_DEVICE_INFO_ENTRY
+            return new LMN_GARTEDOR_DEVICE_INFO_ENTRY
             {
                 identification_information = idEntry
             };
         }
 
-        public static NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_DEVICE_STATUS_ENTRY XMLMapGartedorLnmDeviceStatusEntry
-            (NordeTia.MessageBroker.XSDContractData.IDENTIFICATION_ENTRY idEntry,
+        public static LMN_GARTEDOR_DEVICE_STATUS_ENTRY XMLMapGartedorLnmDeviceStatusEntry
+            (IDENTIFICATION_ENTRY idEntry,
              string monitoring)
         {
-            return new NordeTia.MessageBroker.XSDContractData.LMN_GARTEDOR_DEVICE_STATUS_ENTRY
+            return new LMN_GARTEDOR_DEVICE_STATUS_ENTRY
             {
                 identification_information = idEntry,
                 monitoring = monitoring
