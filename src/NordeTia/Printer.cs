@@ -261,12 +261,12 @@ namespace NordeTia
 		/// <summary>
 		/// Printer driver information this status refers to (PrinterDriverInfoManager)
 		/// </summary>
-		public PrinterDriverInfo Printer;
+		public PrinterDriverInfo PrinterDriverInfo;
 
 		// Constructor
 		public PrinterDriverInfoRegistryStatus(PrinterDriverInfo pdi, PrinterDriverInfoRegistryStatusType eType)
 		{
-			Printer = pdi;
+			PrinterDriverInfo = pdi;
 			EventType = eType;
 		}
 	}

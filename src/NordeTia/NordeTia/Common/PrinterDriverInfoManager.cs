@@ -172,11 +172,11 @@ namespace NordeTia
                     // Newly Added
                     if (pdi.EventType == PrinterDriverInfoRegistryStatusType.Added)
                     {
-                        logger.Info("** PrinterDriverInfo for (" + pdi.Printer.PrinterName + ") is newly added to the registry");
+                        logger.Info("** PrinterDriverInfo for (" + pdi.PrinterDriverInfo.PrinterName + ") is newly added to the registry");
 
                         string DestinationName;
                         // Get Printer Port type.
-                        PrinterPortType printerPortType = PrinterDriverInfoUpdater.GetPrinterPortType(pdi.Printer.PrinterRegistryKeyName, out DestinationName);
+                        PrinterPortType printerPortType = PrinterDriverInfoUpdater.GetPrinterPortType(pdi.PrinterDriverInfo.PrinterRegistryKeyName, out DestinationName);
 
                         // If Printer Port Type is either TCP/IP or WSD or IPP/IPPS
                         if ((printerPortType == PrinterPortType.TCP_IP) || (printerPortType == PrinterPortType.WSD) || (printerPortType == PrinterPortType.IPP_IPPS))
@@ -186,24 +186,24 @@ namespace NordeTia
 
                             if (printerPortType == PrinterPortType.TCP_IP)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a TCP/IP Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a TCP/IP Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetPortAddress(DestinationName);
                             }
                             else if (printerPortType == PrinterPortType.WSD)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a WSD Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a WSD Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetWSDPortAddress(DestinationName);
                             }
                             else if (printerPortType == PrinterPortType.IPP_IPPS)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a IPP/IPPS Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a IPP/IPPS Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetIPPIPPSPortAddress(DestinationName);
                             }
 
                             if ((ipAddress == "") || (ipAddress == String.Empty))
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has empty IP Address");
-                                logger.Info("** Not adding new Printer(" + pdi.Printer.PrinterName + ") to the list");
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has empty IP Address");
+                                logger.Info("** Not adding new Printer(" + pdi.PrinterDriverInfo.PrinterName + ") to the list");
                             }
                             else
                             {
@@ -232,44 +232,44 @@ namespace NordeTia
                                 }
 
                                 // Update new PrinterDriverInfo with Port Type and point to the port
-                                pdi.Printer.Type = (int)printerPortType;
-                                pdi.Printer.Port = portInfo;
+                                pdi.PrinterDriverInfo.Type = (int)printerPortType;
+                                pdi.PrinterDriverInfo.Port = portInfo;
 
-                                logger.Info("** Adding new Printer(" + pdi.Printer.PrinterName + ") to the list");
-                                printerDriverInfoList.Add(pdi.Printer);
+                                logger.Info("** Adding new Printer(" + pdi.PrinterDriverInfo.PrinterName + ") to the list");
+                                printerDriverInfoList.Add(pdi.PrinterDriverInfo);
                             }
                         }
                         // If Printer Port Type is USB, then simply add the new PrinterDriverInfo.
                         else if (printerPortType == PrinterPortType.USB)
                         {
-                            logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a USB Port");
+                            logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a USB Port");
 
                             // Update new PrinterDriverInfo with USB port and corresponding port
-                            pdi.Printer.Type = (int)printerPortType;
-                            pdi.Printer.Port = null;
+                            pdi.PrinterDriverInfo.Type = (int)printerPortType;
+                            pdi.PrinterDriverInfo.Port = null;
 
-                            logger.Info("** Adding new Printer(" + pdi.Printer.PrinterName + ") to the list");
-                            printerDriverInfoList.Add(pdi.Printer);
+                            logger.Info("** Adding new Printer(" + pdi.PrinterDriverInfo.PrinterName + ") to the list");
+                            printerDriverInfoList.Add(pdi.PrinterDriverInfo);
                         }
                         else
                         {
-                            logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has an unknown Port");
-                            logger.Info("** Not adding new Printer(" + pdi.Printer.PrinterName + ") to the list");
+                            logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has an unknown Port");
+                            logger.Info("** Not adding new Printer(" + pdi.PrinterDriverInfo.PrinterName + ") to the list");
                         }
                     }
                     // Unchanged
                     else if (pdi.EventType == PrinterDriverInfoRegistryStatusType.Unchanged)
                     {
-                        logger.Info("** PrinterDriverInfo for (" + pdi.Printer.PrinterName + ") is unchanged in the registry");
+                        logger.Info("** PrinterDriverInfo for (" + pdi.PrinterDriverInfo.PrinterName + ") is unchanged in the registry");
 
                         string DestinationName;
                         // Backup previous port type and port information                        
-                        PrinterPortType oldPrinterPortType = (PrinterPortType)pdi.Printer.Type;
-                        PortInfo oldPortInfo = pdi.Printer.Port;
+                        PrinterPortType oldPrinterPortType = (PrinterPortType)pdi.PrinterDriverInfo.Type;
+                        PortInfo oldPortInfo = pdi.PrinterDriverInfo.Port;
                         PortInfo newPortInfo = null;
 
                         // Get the current Printer Port type from the registry
-                        PrinterPortType printerPortType = PrinterDriverInfoUpdater.GetPrinterPortType(pdi.Printer.PrinterRegistryKeyName, out DestinationName);
+                        PrinterPortType printerPortType = PrinterDriverInfoUpdater.GetPrinterPortType(pdi.PrinterDriverInfo.PrinterRegistryKeyName, out DestinationName);
 
                         // If Printer Port Type is either TCP/IP or WSD or IPP/IPPS
                         if ((printerPortType == PrinterPortType.TCP_IP) || (printerPortType == PrinterPortType.WSD) || (printerPortType == PrinterPortType.IPP_IPPS))
@@ -279,25 +279,25 @@ namespace NordeTia
 
                             if (printerPortType == PrinterPortType.TCP_IP)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a TCP/IP Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a TCP/IP Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetPortAddress(DestinationName);
                             }
                             else if (printerPortType == PrinterPortType.WSD)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a WSD Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a WSD Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetWSDPortAddress(DestinationName);
                             }
                             else if (printerPortType == PrinterPortType.IPP_IPPS)
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has a IPP/IPPS Port : " + DestinationName);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has a IPP/IPPS Port : " + DestinationName);
                                 ipAddress = PrinterDriverInfoUpdater.GetIPPIPPSPortAddress(DestinationName);
                             }
 
                             if ((ipAddress == "") || (ipAddress == String.Empty))
                             {
-                                logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has an empty IP Address");
-                                logger.Info("** Removing Printer(" + pdi.Printer.PrinterName + ") from the list");
-                                printerDriverInfoList.Remove(pdi.Printer);
+                                logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has an empty IP Address");
+                                logger.Info("** Removing Printer(" + pdi.PrinterDriverInfo.PrinterName + ") from the list");
+                                printerDriverInfoList.Remove(pdi.PrinterDriverInfo);
                             }
                             else
                             {
@@ -326,22 +326,22 @@ namespace NordeTia
                                 }
 
                                 // Updates PrinterDriverInfo if Port has been changed.                                
-                                pdi.Printer.Type = (int)printerPortType;
-                                pdi.Printer.Port = newPortInfo;
+                                pdi.PrinterDriverInfo.Type = (int)printerPortType;
+                                pdi.PrinterDriverInfo.Port = newPortInfo;
                             }
                         }
                         // If Printer Port Type is USB, then simply update PrinterDriverInfo.
                         else if (printerPortType == PrinterPortType.USB)
                         {
                             // Update new PrinterDriverInfo with USB port and corresponding port
-                            pdi.Printer.Type = (int)printerPortType;
-                            pdi.Printer.Port = null;
+                            pdi.PrinterDriverInfo.Type = (int)printerPortType;
+                            pdi.PrinterDriverInfo.Port = null;
                         }
                         else
                         {
-                            logger.Info("** Printer(" + pdi.Printer.PrinterName + ") has an unknown Port");
-                            logger.Info("** Removing Printer(" + pdi.Printer.PrinterName + ") from the list");
-                            printerDriverInfoList.Remove(pdi.Printer);
+                            logger.Info("** Printer(" + pdi.PrinterDriverInfo.PrinterName + ") has an unknown Port");
+                            logger.Info("** Removing Printer(" + pdi.PrinterDriverInfo.PrinterName + ") from the list");
+                            printerDriverInfoList.Remove(pdi.PrinterDriverInfo);
                         }
 
                         if (oldPrinterPortType == PrinterPortType.TCP_IP || oldPrinterPortType == PrinterPortType.WSD || oldPrinterPortType == PrinterPortType.IPP_IPPS)
@@ -382,14 +382,14 @@ namespace NordeTia
                     // It is deleted after all
                     else if (pdi.EventType == PrinterDriverInfoRegistryStatusType.Deleted)
                     {
-                        logger.Info("** PrinterDriverInfo for (" + pdi.Printer.PrinterName + ") is deleted from the registry");
+                        logger.Info("** PrinterDriverInfo for (" + pdi.PrinterDriverInfo.PrinterName + ") is deleted from the registry");
 
                         // First, remove it from the list               
-                        printerDriverInfoList.Remove(pdi.Printer);
+                        printerDriverInfoList.Remove(pdi.PrinterDriverInfo);
 
                         // Get the port of the old PrinterDriverInfo
-                        PortInfo oldPortInfo = pdi.Printer.Port;
-                        PrinterPortType oldPrinterPortType = (PrinterPortType)pdi.Printer.Type;
+                        PortInfo oldPortInfo = pdi.PrinterDriverInfo.Port;
+                        PrinterPortType oldPrinterPortType = (PrinterPortType)pdi.PrinterDriverInfo.Type;
 
                         if (oldPrinterPortType == PrinterPortType.TCP_IP || oldPrinterPortType == PrinterPortType.WSD || oldPrinterPortType == PrinterPortType.IPP_IPPS)
                         {
